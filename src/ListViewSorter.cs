@@ -26,10 +26,8 @@ namespace musicPlayer {
 				return(0);
 			}
 
-			// The items are taken in swapped order, so ascending sorting compares the second
-			// argument against the first.
-			ListViewItem lvi1 = (ListViewItem)o2;
-			ListViewItem lvi2 = (ListViewItem)o1;
+			ListViewItem lvi1 = (ListViewItem)o1;
+			ListViewItem lvi2 = (ListViewItem)o2;
 
 			if (lvi1.SubItems.Count > CurrentColumn && lvi2.SubItems.Count > CurrentColumn) {
 				string str1 = lvi1.SubItems[CurrentColumn].Text;

@@ -174,12 +174,21 @@ namespace musicPlayer
         }
 
         /// <summary>
-        /// Fills the shared track object from the file's tags. If TagLib marks the file as possibly
-        /// corrupt, only the error flag is set.
+        /// Fills the given track object from the file's tags. If TagLib cannot open the file or
+        /// marks it as possibly corrupt, only the error flag is set.
         /// </summary>
-        private static void GetTrackDetails()
+        internal static void GetTrackDetails(MusicTrack libraryScanTrack)
         {
-            musicFile = TagLib.File.Create(libraryScanTrack.getFileName());
+            libraryScanTrack.setErrorFlag(false);
+            try
+            {
+                musicFile = TagLib.File.Create(libraryScanTrack.getFileName());
+            }
+            catch (Exception)
+            {
+                libraryScanTrack.setErrorFlag(true);
+                return;
+            }
 
             if (!musicFile.PossiblyCorrupt)
             {
@@ -248,8 +257,6 @@ namespace musicPlayer
                 return;
             }//if (!musicFile.PossiblyCorrupt)
 
-            // The error flag is set here but never cleared, so once a file is corrupt every later
-            // file in the same scan is also treated as an error.
             libraryScanTrack.setErrorFlag(true);
         }
 
@@ -288,7 +295,7 @@ namespace musicPlayer
             {
                 libraryScanTrack.setFilename(row["File"].ToString());
 
-                GetTrackDetails();
+                GetTrackDetails(libraryScanTrack);
 
                 if (!libraryScanTrack.getErrorFlag())
                 {
@@ -333,6 +340,7 @@ namespace musicPlayer
                     xmlTrack.SetAttribute("Genre", libraryScanTrack.getTrackGenre());
                     xmlTrack.SetAttribute("Year", libraryScanTrack.getAlbumYear());
                     xmlTrack.SetAttribute("BitRate", libraryScanTrack.getBitRate().ToString());
+                    xmlTrack.SetAttribute("Duration", libraryScanTrack.getTrackDuration());
                     // The date uses the day-first format. Code that reads DateAdded must parse it
                     // the same way.
                     xmlTrack.SetAttribute("DateAdded", DateTime.Now.ToString("dd/MM/yyyy"));

@@ -5,6 +5,17 @@ namespace musicPlayer
 {
     partial class frmMain
     {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1444,5 +1455,180 @@ namespace musicPlayer
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+    
+        private System.Windows.Forms.Timer SongDuration;
+        private System.Windows.Forms.OpenFileDialog ctrlOpenDialog;
+        private System.Windows.Forms.ContextMenuStrip ctrlIconMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemMPlay;
+        private System.Windows.Forms.ToolStripMenuItem itemMPause;
+        private System.Windows.Forms.ToolStripMenuItem itemMStop;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep7;
+        private System.Windows.Forms.ToolStripMenuItem itemViewTrackProperties;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep16;
+        private System.Windows.Forms.ToolStripMenuItem itemMNext;
+        private System.Windows.Forms.ToolStripMenuItem itemMPrevious;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep8;
+        private System.Windows.Forms.ToolStripMenuItem itemShowApplication;
+        private System.Windows.Forms.ToolStripMenuItem itemMExit;
+        private System.Windows.Forms.NotifyIcon ctrlIcon;
+        private System.Windows.Forms.MenuStrip ctrlTopMenu;
+        private System.Windows.Forms.ToolStripMenuItem menuFile;
+        private System.Windows.Forms.ToolStripMenuItem itemAddFileToPlaylist;
+        private System.Windows.Forms.ToolStripMenuItem itemAddAlbumToPlaylist;
+        private System.Windows.Forms.ToolStripMenuItem itemLoadLibrary;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep1;
+        private System.Windows.Forms.ToolStripMenuItem itemCustomise;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep2;
+        private System.Windows.Forms.ToolStripMenuItem itemHide;
+        private System.Windows.Forms.ToolStripMenuItem itemExit;
+        private System.Windows.Forms.ToolStripMenuItem menuFunctions;
+        private System.Windows.Forms.ToolStripMenuItem itemPlay;
+        private System.Windows.Forms.ToolStripMenuItem itemPause;
+        private System.Windows.Forms.ToolStripMenuItem itemStop;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep3;
+        private System.Windows.Forms.ToolStripMenuItem itemNext;
+        private System.Windows.Forms.ToolStripMenuItem itemPrevious;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep4;
+        private System.Windows.Forms.ToolStripMenuItem itemVolume;
+        private System.Windows.Forms.ToolStripMenuItem itemVolUp;
+        private System.Windows.Forms.ToolStripMenuItem itemVolDown;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep5;
+        private System.Windows.Forms.ToolStripMenuItem itemRepeat;
+        private System.Windows.Forms.ToolStripMenuItem itemShuffle;
+        private System.Windows.Forms.ToolStripMenuItem menuTools;
+        private System.Windows.Forms.ToolStripMenuItem itemWLMMusic;
+        private System.Windows.Forms.ToolStripMenuItem itemSkypeMusic;
+        private System.Windows.Forms.ToolStripMenuItem itemScanNewFiles;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep14;
+        private System.Windows.Forms.ToolStripMenuItem itemLibraryGenerator;
+        private System.Windows.Forms.ToolStripMenuItem menuView;
+        private System.Windows.Forms.ToolStripMenuItem itemTrackProperties;
+        private System.Windows.Forms.ToolStripMenuItem showPlayerStatus;
+        private System.Windows.Forms.ToolStripMenuItem chkShowAllControls;
+        private System.Windows.Forms.ToolStripMenuItem menuHelp;
+        private System.Windows.Forms.ToolStripMenuItem itemWebsite;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep6;
+        private System.Windows.Forms.ToolStripMenuItem itemCheckForUpdates;
+        private System.Windows.Forms.ToolStripMenuItem itemAbout;
+        private System.Windows.Forms.FolderBrowserDialog ctrlAlbumBrowse;
+        private System.Windows.Forms.ListBox lstArtists;
+        private System.Windows.Forms.ContextMenuStrip ctrlArtistMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemEditArtistName;
+        private System.Windows.Forms.ContextMenuStrip ctrlTracksMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemLPlayTrack;
+        private System.Windows.Forms.ToolStripMenuItem itemAddToPlaylist;
+        private System.Windows.Forms.ToolStripMenuItem itemRemoveTracksLibrary;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep10;
+        private System.Windows.Forms.ToolStripMenuItem itemsCopyClipboard;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyArtist;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyAlbum;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyTitle;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyTitleArtist;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyGenre;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyYear;
+        private System.Windows.Forms.ToolStripMenuItem itemCopyFilePath;
+        private System.Windows.Forms.ToolStripMenuItem itemSelectAllTracks;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep17;
+        private System.Windows.Forms.ToolStripMenuItem itemProperties;
+        private System.Windows.Forms.GroupBox ctrlGArtists;
+        private System.Windows.Forms.GroupBox ctrlGAlbums;
+        private System.Windows.Forms.ListBox lstAlbums;
+        private System.Windows.Forms.ContextMenuStrip ctrlAlbumMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemEditAlbumName;
+        private System.Windows.Forms.ToolStripMenuItem itemViewSimilarTracks;
+        private System.Windows.Forms.GroupBox ctrlGTracks;
+        private System.Windows.Forms.ListView lstVTracks;
+        private System.Windows.Forms.ColumnHeader TrackNum;
+        private System.Windows.Forms.ColumnHeader TrackPlaying;
+        private System.Windows.Forms.ColumnHeader TrackTitle;
+        private System.Windows.Forms.ColumnHeader TrackArtist;
+        private System.Windows.Forms.ColumnHeader TrackAlbum;
+        private System.Windows.Forms.ColumnHeader TrackGenre;
+        private System.Windows.Forms.ColumnHeader TrackDuration;
+        private System.Windows.Forms.ColumnHeader TrackYear;
+        private System.Windows.Forms.ColumnHeader TrackBitrate;
+        private System.Windows.Forms.ColumnHeader TrackFilename;
+        private System.Windows.Forms.TabControl ctrlTab;
+        private System.Windows.Forms.TabPage tabLibrary;
+        private System.Windows.Forms.TableLayoutPanel ctrlTableLayout;
+        private System.Windows.Forms.ComboBox txtSearch;
+        private System.Windows.Forms.Button btnNowPlaying;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.TabPage tabPlaylist;
+        private System.Windows.Forms.Button btnPlaylistNowPlaying;
+        private System.Windows.Forms.ComboBox txtPlaylistSearch;
+        private System.Windows.Forms.Button btnSearchPlaylist;
+        private System.Windows.Forms.Button btnReload;
+        private System.Windows.Forms.Button btnPAddAlbums;
+        private System.Windows.Forms.Button btnPAddTrack;
+        private System.Windows.Forms.CheckBox chkAppendPlaylist;
+        private System.Windows.Forms.GroupBox ctrlVPlaylist;
+        private System.Windows.Forms.Label lbPlaylistlInfo;
+        private System.Windows.Forms.Button btnMoveDown;
+        private System.Windows.Forms.Button btnMoveUp;
+        private System.Windows.Forms.ListView lstVPlaylist;
+        private System.Windows.Forms.ColumnHeader PTNumber;
+        private System.Windows.Forms.ColumnHeader PPlaying;
+        private System.Windows.Forms.ColumnHeader PTitle;
+        private System.Windows.Forms.ColumnHeader PArtist;
+        private System.Windows.Forms.ColumnHeader PAlbum;
+        private System.Windows.Forms.ColumnHeader PGenre;
+        private System.Windows.Forms.ColumnHeader PDuration;
+        private System.Windows.Forms.ColumnHeader PYear;
+        private System.Windows.Forms.ColumnHeader PBitrate;
+        private System.Windows.Forms.ColumnHeader PFilename;
+        private System.Windows.Forms.ContextMenuStrip ctrlPlaylistMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemPTrack;
+        private System.Windows.Forms.ToolStripMenuItem itemRTrack;
+        private System.Windows.Forms.ToolStripMenuItem itemRemovePTrack;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep12;
+        private System.Windows.Forms.ToolStripMenuItem itemPAddToLibrary;
+        private System.Windows.Forms.ToolStripMenuItem itemPSelectAllTracks;
+        private System.Windows.Forms.ToolStripMenuItem itemClearPlaylist;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep9;
+        private System.Windows.Forms.ToolStripMenuItem itemPProperties;
+        private System.Windows.Forms.Button btnPOpen;
+        private System.Windows.Forms.Button btnPSave;
+        private System.Windows.Forms.TabPage tabStatistics;
+        private System.Windows.Forms.GroupBox gboRelevantOptions;
+        private System.Windows.Forms.ListView lstVRelevantTracks;
+        private System.Windows.Forms.ColumnHeader statsTrackNumber;
+        private System.Windows.Forms.ColumnHeader statsTrackPlayStatus;
+        private System.Windows.Forms.ColumnHeader statsTrackTitle;
+        private System.Windows.Forms.ColumnHeader statsTrackArtist;
+        private System.Windows.Forms.ColumnHeader statsTrackAlbum;
+        private System.Windows.Forms.ColumnHeader statsTrackGenre;
+        private System.Windows.Forms.ColumnHeader statsTrackDuration;
+        private System.Windows.Forms.ColumnHeader statsTrackBitrate;
+        private System.Windows.Forms.ColumnHeader statsTrackYear;
+        private System.Windows.Forms.ColumnHeader statsTrackFilePath;
+        private System.Windows.Forms.ColumnHeader statsTrackDateAdded;
+        private System.Windows.Forms.ColumnHeader statsTrackPlayCount;
+        private System.Windows.Forms.ColumnHeader statsTrackLastPlayed;
+        private System.Windows.Forms.ContextMenuStrip ctrlStatisticsMenu;
+        private System.Windows.Forms.ToolStripMenuItem itemStatisticsPlayTrack;
+        private System.Windows.Forms.ToolStripSeparator ctrlSep18;
+        private System.Windows.Forms.ToolStripMenuItem itemStatisticsProperties;
+        private System.Windows.Forms.GroupBox gboOptions;
+        private System.Windows.Forms.ListBox lstOptions;
+        private System.Windows.Forms.StatusStrip ctrlStatus;
+        private System.Windows.Forms.ToolStripStatusLabel lblTrackDetails;
+        private System.Windows.Forms.TrackBar ctrlSeek;
+        private System.Windows.Forms.Label lblStart;
+        private System.Windows.Forms.Label lblEnd;
+        private System.Windows.Forms.Button btnStop;
+        private System.Windows.Forms.Label lblDuration;
+        private System.Windows.Forms.Button btnNext;
+        private System.Windows.Forms.Button btnPlay;
+        private System.Windows.Forms.Label lblPlaying;
+        private System.Windows.Forms.Button btnPrevious;
+        private System.Windows.Forms.GroupBox ctrlGStatus;
+        private System.Windows.Forms.Label lblVolume;
+        private System.Windows.Forms.PictureBox ctrlAlbumArt;
+        private System.Windows.Forms.Label lblMax;
+        private System.Windows.Forms.Label lblMin;
+        private System.Windows.Forms.TrackBar ctrlVol;
+        private System.Windows.Forms.SaveFileDialog ctrlSaveDialog;
+        private System.Windows.Forms.ToolStripMenuItem itemShuffleAllLibraryTracks;
     }
 }

@@ -1,4 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 
 
 namespace musicPlayer
@@ -10,5 +18,1031 @@ namespace musicPlayer
 		/// </summary>
 		private delegate void UpdateHandler(); //This is for the delegate function
 
+		#region Variables
+		private WMPLib.WindowsMediaPlayer ctrlPlayer = new WMPLib.WindowsMediaPlayer();
+		private MusicStatus musicStatus = new MusicStatus();
+		private ListViewSorter lvSorter = new ListViewSorter();
+
+		/// <summary>
+		/// The file playing, its tags, and the row and list it was played from (the row is null
+		/// when the track came from the library shuffle list).
+		/// </summary>
+		private string sPlayingFile;
+		private MusicTrack playingTrack;
+		private ListViewItem lvPlayingItem;
+		private ListView lvPlayingList;
+
+		/// <summary>
+		/// True while the scan on the background thread was started by the library generator.
+		/// </summary>
+		private bool bGeneratorScan;
+		#endregion
+
+		public frmMain()
+		{
+			InitializeComponent();
+		}
+
+		#region Start and close
+		private void frmMain_Load(object sender, EventArgs e)
+		{
+			LoadLibrary();
+		}
+
+		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+		{
+		}
+		#endregion
+
+		#region Library
+		/// <summary>
+		/// Fills the artists list from the library read file and records the library's folder.
+		/// </summary>
+		private void LoadLibrary()
+		{
+			lstArtists.Items.Clear();
+			lstAlbums.Items.Clear();
+			lstVTracks.Items.Clear();
+
+			if (!File.Exists(MusicSettings.GetLibraryReadFile()))
+			{
+				return;
+			}
+
+			XmlDocument xmlLibrary = new XmlDocument();
+			xmlLibrary.Load(MusicSettings.GetLibraryReadFile());
+			MusicSettings.sMusicStorageFolder = xmlLibrary.DocumentElement.GetAttribute("Folder");
+
+			List<string> artists = new List<string>();
+			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			{
+				if (!artists.Contains(row["Artist"].ToString()))
+				{
+					artists.Add(row["Artist"].ToString());
+				}
+			}
+			artists.Sort();
+			lstArtists.Items.AddRange(artists.ToArray());
+
+			MusicSettings.LibraryTracksLoaded = true;
+		}
+
+		/// <summary>
+		/// Reloads the library lists and selects again the artist and album that were selected.
+		/// </summary>
+		private void RefreshLibraryLists()
+		{
+			object artist = lstArtists.SelectedItem;
+			object album = lstAlbums.SelectedItem;
+
+			LoadLibrary();
+
+			if (artist != null && lstArtists.Items.Contains(artist))
+			{
+				lstArtists.SelectedItem = artist;
+				if (album != null && lstAlbums.Items.Contains(album))
+				{
+					lstAlbums.SelectedItem = album;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Adds a library track as a row of the ten columns MusicPlaylist uses.
+		/// </summary>
+		private static void AddTrackRow(ListView list, DataRow row)
+		{
+			ListViewItem lvTrack = list.Items.Add(row["Number"].ToString());
+			lvTrack.SubItems.Add(""); //Now Playing pointer
+			lvTrack.SubItems.Add(row["Title"].ToString());
+			lvTrack.SubItems.Add(row["Artist"].ToString());
+			lvTrack.SubItems.Add(row["Album"].ToString());
+			lvTrack.SubItems.Add(row["Genre"].ToString());
+			lvTrack.SubItems.Add(row["Duration"].ToString());
+			lvTrack.SubItems.Add(row["Year"].ToString());
+			lvTrack.SubItems.Add(row["BitRate"].ToString() + " kbps");
+			lvTrack.SubItems.Add(row["File"].ToString());
+		}
+
+		/// <summary>
+		/// Shows the library tracks whose artist (and album, when given) match in lstVTracks.
+		/// </summary>
+		private void ShowLibraryTracks(string sArtist, string sAlbum)
+		{
+			lstVTracks.ListViewItemSorter = null;
+			lstVTracks.Items.Clear();
+			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			{
+				if (row["Artist"].Equals(sArtist) && (sAlbum == null || row["Album"].Equals(sAlbum)))
+				{
+					AddTrackRow(lstVTracks, row);
+				}
+			}
+			MarkPlayingRow(lstVTracks);
+			MusicSettings.ResultSearched = false;
+		}
+
+		/// <summary>
+		/// Changes the library file's Track elements through the given edit, which returns false
+		/// for a track to be removed, then copies the library over its read copy.
+		/// </summary>
+		private static void EditLibrary(Predicate<XmlElement> keepTrack)
+		{
+			XmlDocument xmlLibrary = new XmlDocument();
+			xmlLibrary.Load(MusicSettings.GetLibraryFile());
+
+			List<XmlElement> tracks = new List<XmlElement>();
+			foreach (XmlElement xmlTrack in xmlLibrary.DocumentElement.GetElementsByTagName("Track"))
+			{
+				tracks.Add(xmlTrack);
+			}
+			foreach (XmlElement xmlTrack in tracks)
+			{
+				if (!keepTrack(xmlTrack))
+				{
+					xmlLibrary.DocumentElement.RemoveChild(xmlTrack);
+				}
+			}
+
+			xmlLibrary.Save(MusicSettings.GetLibraryFile());
+			File.Copy(MusicSettings.GetLibraryFile(), MusicSettings.GetLibraryReadFile(), true);
+		}
+
+		/// <summary>
+		/// Runs the library scan on a background thread; ScanFinished reports back on the window.
+		/// </summary>
+		private void StartLibraryScan(bool bGenerator)
+		{
+			bGeneratorScan = bGenerator;
+			MusicLibraryScan.ScanComplete = false;
+			itemScanNewFiles.Enabled = false;
+			itemLibraryGenerator.Enabled = false;
+			lblTrackDetails.Text = "Scanning " + MusicSettings.sMusicStorageFolder + "...";
+
+			Thread scanThread = new Thread(delegate()
+			{
+				MusicLibraryScan.StartScanning();
+				Invoke(new UpdateHandler(ScanFinished));
+			});
+			scanThread.IsBackground = true;
+			scanThread.Start();
+		}
+
+		private void ScanFinished()
+		{
+			int iErrors = 0;
+			foreach (DataRow row in MusicLibraryScan.AddedFileList.Rows)
+			{
+				if (row["Error"].Equals("Yes"))
+				{
+					iErrors++;
+				}
+			}
+			int iAdded = MusicLibraryScan.AddedFileList.Rows.Count - iErrors;
+
+			itemScanNewFiles.Enabled = true;
+			itemLibraryGenerator.Enabled = true;
+			lblTrackDetails.Text = null;
+			RefreshLibraryLists();
+
+			if (bGeneratorScan)
+			{
+				MessageBox.Show(iAdded + " file(s) were added to the library. " + iErrors + " file(s) could not be read.",
+					"M-Player", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+			else
+			{
+				MessageBox.Show(iAdded + " file(s) added, " + MusicLibraryScan.RemovedFileList.Rows.Count +
+					" file(s) removed, " + iErrors + " file(s) could not be read.",
+					"M-Player", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		private void itemLibraryGenerator_Click(object sender, EventArgs e)
+		{
+			ctrlAlbumBrowse.Description = "Select your music folder";
+			if (ctrlAlbumBrowse.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+
+			Directory.CreateDirectory(MusicSettings.GetApplicationDataLocation());
+			using (XmlWriter writer = XmlWriter.Create(MusicSettings.GetLibraryFile()))
+			{
+				writer.WriteStartElement("MPlayer");
+				writer.WriteAttributeString("Folder", ctrlAlbumBrowse.SelectedPath);
+				writer.WriteEndElement();
+			}
+			MusicSettings.sMusicStorageFolder = ctrlAlbumBrowse.SelectedPath;
+
+			StartLibraryScan(true);
+		}
+
+		private void itemScanNewFiles_Click(object sender, EventArgs e)
+		{
+			if (!File.Exists(MusicSettings.GetLibraryFile()) || String.IsNullOrEmpty(MusicSettings.sMusicStorageFolder))
+			{
+				MessageBox.Show("There is no library yet. Please run the library generator first.", "M-Player",
+					MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			StartLibraryScan(false);
+		}
+
+		private void itemLoadLibrary_Click(object sender, EventArgs e)
+		{
+			LoadLibrary();
+		}
+
+		private void lstArtists_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (lstArtists.SelectedItem == null)
+			{
+				return;
+			}
+			string sArtist = lstArtists.SelectedItem.ToString();
+			List<string> albums = new List<string>();
+			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			{
+				if (row["Artist"].Equals(sArtist) && !albums.Contains(row["Album"].ToString()))
+				{
+					albums.Add(row["Album"].ToString());
+				}
+			}
+			albums.Sort();
+			lstAlbums.Items.Clear();
+			lstAlbums.Items.AddRange(albums.ToArray());
+
+			MusicSettings.ArtistSelected = true;
+			MusicSettings.AlbumSelected = false;
+			ShowLibraryTracks(sArtist, null);
+		}
+
+		private void lstAlbums_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (lstAlbums.SelectedItem == null || lstArtists.SelectedItem == null)
+			{
+				return;
+			}
+			MusicSettings.AlbumSelected = true;
+			ShowLibraryTracks(lstArtists.SelectedItem.ToString(), lstAlbums.SelectedItem.ToString());
+		}
+
+		private void lstArtists_DoubleClick(object sender, EventArgs e)
+		{
+			if (lstArtists.SelectedItem != null && lstVTracks.Items.Count > 0)
+			{
+				PlayTrack(lstVTracks.Items[0]);
+			}
+		}
+
+		private void lstAlbums_DoubleClick(object sender, EventArgs e)
+		{
+			if (lstAlbums.SelectedItem != null && lstVTracks.Items.Count > 0)
+			{
+				PlayTrack(lstVTracks.Items[0]);
+			}
+		}
+
+		private void lstArtists_MouseEnter(object sender, EventArgs e)
+		{
+			lstArtists.Focus();
+		}
+
+		private void lstAlbums_MouseEnter(object sender, EventArgs e)
+		{
+			lstAlbums.Focus();
+		}
+
+		private void lstVTracks_MouseEnter(object sender, EventArgs e)
+		{
+			lstVTracks.Focus();
+		}
+
+		/// <summary>
+		/// Sorts the list by the clicked column; a second click on the same column reverses it.
+		/// </summary>
+		private void SortList(ListView list, int iColumn)
+		{
+			if (list.ListViewItemSorter == lvSorter && lvSorter.CurrentColumn == iColumn && list.Sorting == SortOrder.Ascending)
+			{
+				list.Sorting = SortOrder.Descending;
+			}
+			else
+			{
+				list.Sorting = SortOrder.Ascending;
+			}
+			lvSorter.CurrentColumn = iColumn;
+			list.ListViewItemSorter = lvSorter;
+			list.Sort();
+		}
+
+		private void lstVTracks_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			SortList(lstVTracks, e.Column);
+		}
+
+		private void btnSearch_Click(object sender, EventArgs e)
+		{
+			string sText = txtSearch.Text.Trim();
+			if (sText.Length == 0)
+			{
+				MessageBox.Show("Please enter the text to search for.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			if (!txtSearch.Items.Contains(sText))
+			{
+				txtSearch.Items.Add(sText);
+			}
+
+			lstVTracks.ListViewItemSorter = null;
+			lstVTracks.Items.Clear();
+			foreach (DataRow row in MusicSearch.SearchLibrary(sText).Rows)
+			{
+				AddTrackRow(lstVTracks, row);
+			}
+			MarkPlayingRow(lstVTracks);
+			MusicSettings.ResultSearched = true;
+		}
+
+		private void itemLPlayTrack_Click(object sender, EventArgs e)
+		{
+			if (lstVTracks.SelectedItems.Count > 0)
+			{
+				PlayTrack(lstVTracks.SelectedItems[0]);
+			}
+		}
+
+		private void lstVTracks_DoubleClick(object sender, EventArgs e)
+		{
+			itemLPlayTrack_Click(sender, e);
+		}
+
+		private void itemAddTrackToPlaylist_Click(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistStopLoading = false;
+			foreach (ListViewItem lvItem in lstVTracks.SelectedItems)
+			{
+				MusicPlaylist.AddFileToPlaylist(lvItem.SubItems[9].Text, lstVPlaylist, ctrlVPlaylist);
+			}
+		}
+
+		private void itemRemoveTracksLibrary_Click(object sender, EventArgs e)
+		{
+			List<string> files = new List<string>();
+			foreach (ListViewItem lvItem in lstVTracks.SelectedItems)
+			{
+				files.Add(lvItem.SubItems[9].Text);
+			}
+			EditLibrary(delegate(XmlElement xmlTrack) { return !files.Contains(xmlTrack.GetAttribute("File")); });
+			RefreshLibraryLists();
+		}
+
+		/// <summary>
+		/// Puts a column of the first selected track on the clipboard.
+		/// </summary>
+		private void CopySelectedTrackField(int iColumn)
+		{
+			if (lstVTracks.SelectedItems.Count > 0)
+			{
+				Clipboard.SetText(lstVTracks.SelectedItems[0].SubItems[iColumn].Text);
+			}
+		}
+
+		private void itemCopyArtist_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(3);
+		}
+
+		private void itemCopyAlbum_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(4);
+		}
+
+		private void itemCopyTitle_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(2);
+		}
+
+		private void itemCopyTitleArtist_Click(object sender, EventArgs e)
+		{
+			if (lstVTracks.SelectedItems.Count > 0)
+			{
+				Clipboard.SetText(lstVTracks.SelectedItems[0].SubItems[2].Text + " - " + lstVTracks.SelectedItems[0].SubItems[3].Text);
+			}
+		}
+
+		private void itemCopyGenre_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(5);
+		}
+
+		private void itemCopyYear_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(7);
+		}
+
+		private void itemCopyFilePath_Click(object sender, EventArgs e)
+		{
+			CopySelectedTrackField(9);
+		}
+
+		private void itemSelectAllTracks_Click(object sender, EventArgs e)
+		{
+			foreach (ListViewItem lvItem in lstVTracks.Items)
+			{
+				lvItem.Selected = true;
+			}
+		}
+
+		private void ctrlTracksMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstVTracks.SelectedItems.Count == 0;
+		}
+
+		private void ctrlArtistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstArtists.SelectedItem == null;
+		}
+
+		private void ctrlAlbumMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstAlbums.SelectedItem == null;
+		}
+
+		/// <summary>
+		/// Selects a library track in the library tab: its artist, its album and its row.
+		/// </summary>
+		private bool SelectLibraryTrack(string sFile)
+		{
+			DataTable dtTrack = MusicDetailsRetrieval.GetTrackDetailsAsDataTable(sFile);
+			if (dtTrack == null)
+			{
+				return false;
+			}
+
+			ctrlTab.SelectedTab = tabLibrary;
+			lstArtists.SelectedItem = dtTrack.Rows[0]["Artist"].ToString();
+			lstAlbums.SelectedItem = dtTrack.Rows[0]["Album"].ToString();
+			lstVTracks.SelectedItems.Clear();
+			ListViewItem lvItem = FindRow(lstVTracks, sFile);
+			if (lvItem != null)
+			{
+				lvItem.Selected = true;
+				lvItem.EnsureVisible();
+			}
+			return true;
+		}
+
+		private void btnNowPlaying_Click(object sender, EventArgs e)
+		{
+			if (sPlayingFile == null || !SelectLibraryTrack(sPlayingFile))
+			{
+				MessageBox.Show("No library track is playing.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		private void tabLibrary_Enter(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistSelected = false;
+			MusicSettings.StatisticsSelected = false;
+		}
+
+		private void ctrlTab_Selected(object sender, TabControlEventArgs e)
+		{
+			MusicSettings.PlaylistSelected = e.TabPage == tabPlaylist;
+			MusicSettings.StatisticsSelected = e.TabPage == tabStatistics;
+		}
+		#endregion
+
+		#region Playback
+		/// <summary>
+		/// The row of the list that holds the file, or null.
+		/// </summary>
+		private static ListViewItem FindRow(ListView list, string sFile)
+		{
+			if (list != null)
+			{
+				foreach (ListViewItem lvItem in list.Items)
+				{
+					if (lvItem.SubItems[9].Text.Equals(sFile))
+					{
+						return lvItem;
+					}
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Puts the now playing mark on the list's row of the playing file.
+		/// </summary>
+		private void MarkPlayingRow(ListView list)
+		{
+			ListViewItem lvItem = sPlayingFile == null ? null : FindRow(list, sPlayingFile);
+			if (lvItem != null)
+			{
+				lvItem.SubItems[1].Text = ">";
+			}
+		}
+
+		/// <summary>
+		/// The list of the tab shown: library tracks, playlist or statistics.
+		/// </summary>
+		private ListView CurrentList()
+		{
+			if (ctrlTab.SelectedTab == tabPlaylist)
+			{
+				return lstVPlaylist;
+			}
+			if (ctrlTab.SelectedTab == tabStatistics)
+			{
+				return lstVRelevantTracks;
+			}
+			return lstVTracks;
+		}
+
+		private void PlayTrack(ListViewItem lvItem)
+		{
+			PlayFile(lvItem.SubItems[9].Text, lvItem);
+		}
+
+		/// <summary>
+		/// The one play path: plays the file and shows it as playing in the row it came from.
+		/// </summary>
+		private void PlayFile(string sFile, ListViewItem lvItem)
+		{
+			if (lvPlayingItem != null)
+			{
+				lvPlayingItem.SubItems[1].Text = "";
+			}
+			lvPlayingItem = lvItem;
+			if (lvItem != null)
+			{
+				lvPlayingList = lvItem.ListView;
+				lvItem.SubItems[1].Text = ">";
+			}
+			sPlayingFile = sFile;
+
+			ctrlPlayer.URL = sFile;
+			ctrlPlayer.settings.volume = ctrlVol.Value;
+			ctrlPlayer.controls.play();
+
+			playingTrack = new MusicTrack();
+			playingTrack.setFilename(sFile);
+			MusicLibraryScan.GetTrackDetails(playingTrack);
+			if (playingTrack.getErrorFlag())
+			{
+				playingTrack.setTrackTitle(Path.GetFileNameWithoutExtension(sFile));
+				playingTrack.setArtistName("Unknown");
+				playingTrack.setAlbumName("Unknown");
+			}
+
+			string sTrackName = playingTrack.getTrackTitle() + " - " + playingTrack.getArtistName();
+			lblPlaying.Text = sTrackName;
+			lblTrackDetails.Text = "Playing: " + sTrackName + " (" + playingTrack.getAlbumName() + ")";
+			// The tray icon's text is limited to 63 characters.
+			ctrlIcon.Text = sTrackName.Length > 63 ? sTrackName.Substring(0, 63) : sTrackName;
+
+			ShowAlbumArt(sFile);
+			UpdatePlayStatistics(sFile);
+			SetMessengerStatus(true);
+		}
+
+		/// <summary>
+		/// A library track that starts playing gets TimesPlayed + 1 and LastPlayed = today.
+		/// </summary>
+		private static void UpdatePlayStatistics(string sFile)
+		{
+			if (!MusicSearch.IsFileInLibrary(sFile))
+			{
+				return;
+			}
+			EditLibrary(delegate(XmlElement xmlTrack)
+			{
+				if (xmlTrack.GetAttribute("File").Equals(sFile))
+				{
+					int iTimesPlayed;
+					int.TryParse(xmlTrack.GetAttribute("TimesPlayed"), out iTimesPlayed);
+					xmlTrack.SetAttribute("TimesPlayed", (iTimesPlayed + 1).ToString());
+					xmlTrack.SetAttribute("LastPlayed", DateTime.Now.ToString("dd/MM/yyyy"));
+				}
+				return true;
+			});
+		}
+
+		/// <summary>
+		/// Shows the file's first embedded picture, or nothing.
+		/// </summary>
+		private void ShowAlbumArt(string sFile)
+		{
+			Image oldImage = ctrlAlbumArt.Image;
+			ctrlAlbumArt.Image = null;
+			if (oldImage != null)
+			{
+				oldImage.Dispose();
+			}
+
+			try
+			{
+				using (TagLib.File tagFile = TagLib.File.Create(sFile))
+				{
+					if (tagFile.Tag.Pictures.Length > 0)
+					{
+						ctrlAlbumArt.Image = Image.FromStream(new MemoryStream(tagFile.Tag.Pictures[0].Data.Data));
+					}
+				}
+			}
+			catch (Exception)
+			{
+				ctrlAlbumArt.Image = null;
+			}
+		}
+
+		/// <summary>
+		/// Sends the playing track to the messengers that are switched on, or clears them.
+		/// </summary>
+		private void SetMessengerStatus(bool bEnable)
+		{
+		}
+
+		/// <summary>
+		/// Plays the selected, else the first, row of the current tab's list; resumes when paused.
+		/// </summary>
+		private void PlayOrResume()
+		{
+			if (ctrlPlayer.playState == WMPLib.WMPPlayState.wmppsPaused)
+			{
+				ctrlPlayer.controls.play();
+				return;
+			}
+
+			ListView list = CurrentList();
+			if (list.SelectedItems.Count > 0)
+			{
+				PlayTrack(list.SelectedItems[0]);
+			}
+			else if (list.Items.Count > 0)
+			{
+				PlayTrack(list.Items[0]);
+			}
+		}
+
+		private void PausePlayback()
+		{
+			ctrlPlayer.controls.pause();
+		}
+
+		private void StopPlayback()
+		{
+			ctrlPlayer.controls.stop();
+			ctrlSeek.Value = 0;
+			lblStart.Text = FormatTime(0);
+			SetMessengerStatus(false);
+		}
+
+		/// <summary>
+		/// Plays the track after the playing one: MusicShuffle's next while shuffling, else the
+		/// next row of the list it came from; at the end of a track under Repeat, the same track.
+		/// After the last track playback stops.
+		/// </summary>
+		private void PlayNextTrack(bool bTrackEnded)
+		{
+			if (sPlayingFile == null)
+			{
+				return;
+			}
+			if (bTrackEnded && MusicSettings.RepeatFlag)
+			{
+				PlayFile(sPlayingFile, lvPlayingItem);
+				return;
+			}
+			if (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag)
+			{
+				string sFile = MusicShuffle.GetNextTrackFile();
+				if (sFile == null)
+				{
+					StopPlayback();
+				}
+				else
+				{
+					PlayFile(sFile, FindRow(lvPlayingList, sFile));
+				}
+				return;
+			}
+			if (lvPlayingItem != null && lvPlayingItem.ListView != null && lvPlayingItem.Index + 1 < lvPlayingItem.ListView.Items.Count)
+			{
+				PlayTrack(lvPlayingItem.ListView.Items[lvPlayingItem.Index + 1]);
+			}
+			else
+			{
+				StopPlayback();
+			}
+		}
+
+		private void PlayPreviousTrack()
+		{
+			if (sPlayingFile == null)
+			{
+				return;
+			}
+			if (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag)
+			{
+				string sFile = MusicShuffle.GetPreviousTrackFile();
+				PlayFile(sFile, FindRow(lvPlayingList, sFile));
+				return;
+			}
+			if (lvPlayingItem != null && lvPlayingItem.ListView != null && lvPlayingItem.Index > 0)
+			{
+				PlayTrack(lvPlayingItem.ListView.Items[lvPlayingItem.Index - 1]);
+			}
+			else
+			{
+				PlayFile(sPlayingFile, lvPlayingItem);
+			}
+		}
+
+		/// <summary>
+		/// Seconds as mm:ss.
+		/// </summary>
+		private static string FormatTime(double dSeconds)
+		{
+			TimeSpan time = TimeSpan.FromSeconds(dSeconds);
+			return ((int)time.TotalMinutes).ToString("00") + ":" + time.Seconds.ToString("00");
+		}
+
+		private void SongDuration_Tick(object sender, EventArgs e)
+		{
+			if (ctrlPlayer.currentMedia == null)
+			{
+				return;
+			}
+			if (ctrlPlayer.playState == WMPLib.WMPPlayState.wmppsMediaEnded)
+			{
+				PlayNextTrack(true);
+				return;
+			}
+
+			double dLength = ctrlPlayer.currentMedia.duration;
+			double dPosition = ctrlPlayer.controls.currentPosition;
+			lblStart.Text = FormatTime(dPosition);
+			lblEnd.Text = FormatTime(dLength);
+			lblDuration.Text = lblStart.Text + " / " + lblEnd.Text;
+			ctrlSeek.Value = dLength > 0 ? Math.Min(100, (int)(dPosition * 100 / dLength)) : 0;
+		}
+
+		private void ctrlSeek_Scroll(object sender, EventArgs e)
+		{
+			if (ctrlPlayer.currentMedia != null)
+			{
+				ctrlPlayer.controls.currentPosition = ctrlSeek.Value * ctrlPlayer.currentMedia.duration / 100;
+			}
+		}
+
+		private void ctrlVol_Scroll(object sender, EventArgs e)
+		{
+			ctrlPlayer.settings.volume = ctrlVol.Value;
+			lblVolume.Text = "Volume: " + ctrlVol.Value;
+		}
+
+		private void itemVolUp_Click(object sender, EventArgs e)
+		{
+			ctrlVol.Value = Math.Min(100, ctrlVol.Value + 10);
+			ctrlVol_Scroll(sender, e);
+		}
+
+		private void itemVolDown_Click(object sender, EventArgs e)
+		{
+			ctrlVol.Value = Math.Max(0, ctrlVol.Value - 10);
+			ctrlVol_Scroll(sender, e);
+		}
+
+		private void btnPlay_Click(object sender, EventArgs e)
+		{
+			PlayOrResume();
+		}
+
+		private void itemPlay_Click(object sender, EventArgs e)
+		{
+			PlayOrResume();
+		}
+
+		private void itemMPlay_Click(object sender, EventArgs e)
+		{
+			PlayOrResume();
+		}
+
+		private void itemPause_Click(object sender, EventArgs e)
+		{
+			PausePlayback();
+		}
+
+		private void itemMPause_Click(object sender, EventArgs e)
+		{
+			PausePlayback();
+		}
+
+		private void btnStop_Click(object sender, EventArgs e)
+		{
+			StopPlayback();
+		}
+
+		private void itemStop_Click(object sender, EventArgs e)
+		{
+			StopPlayback();
+		}
+
+		private void itemMStop_Click(object sender, EventArgs e)
+		{
+			StopPlayback();
+		}
+
+		private void btnNext_Click(object sender, EventArgs e)
+		{
+			PlayNextTrack(false);
+		}
+
+		private void itemNext_Click(object sender, EventArgs e)
+		{
+			PlayNextTrack(false);
+		}
+
+		private void itemMNext_Click(object sender, EventArgs e)
+		{
+			PlayNextTrack(false);
+		}
+
+		private void btnPrevious_Click(object sender, EventArgs e)
+		{
+			PlayPreviousTrack();
+		}
+
+		private void itemPrevious_Click(object sender, EventArgs e)
+		{
+			PlayPreviousTrack();
+		}
+
+		private void itemMPrevious_Click(object sender, EventArgs e)
+		{
+			PlayPreviousTrack();
+		}
+
+		private void itemRepeat_Click(object sender, EventArgs e)
+		{
+			MusicSettings.RepeatFlag = itemRepeat.Checked;
+		}
+
+		/// <summary>
+		/// Builds MusicShuffle's list: the playing (or first) file first, then the others,
+		/// randomised.
+		/// </summary>
+		private void BuildShuffleList(List<string> files)
+		{
+			MusicShuffle.ClearShuffleList();
+			if (files.Count == 0)
+			{
+				return;
+			}
+			string sFirst = files.Contains(sPlayingFile) ? sPlayingFile : files[0];
+			MusicShuffle.AddFirstTrackToShuffleList(sFirst);
+			foreach (string sFile in files)
+			{
+				if (sFile != sFirst)
+				{
+					MusicShuffle.AddTrackToShuffleList(sFile);
+				}
+			}
+			MusicShuffle.RandomiseList();
+		}
+
+		private void itemShuffle_Click(object sender, EventArgs e)
+		{
+			MusicSettings.ShuffleFlag = itemShuffle.Checked;
+			if (itemShuffle.Checked)
+			{
+				List<string> files = new List<string>();
+				foreach (ListViewItem lvItem in lstVPlaylist.Items)
+				{
+					files.Add(lvItem.SubItems[9].Text);
+				}
+				BuildShuffleList(files);
+			}
+			else
+			{
+				MusicShuffle.ClearShuffleList();
+			}
+		}
+
+		private void itemShuffleAllLibraryTracks_Click(object sender, EventArgs e)
+		{
+			MusicSettings.ShuffleAllLibraryTracksFlag = itemShuffleAllLibraryTracks.Checked;
+			if (itemShuffleAllLibraryTracks.Checked)
+			{
+				List<string> files = new List<string>();
+				foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+				{
+					files.Add(row["File"].ToString());
+				}
+				BuildShuffleList(files);
+			}
+			else
+			{
+				MusicShuffle.ClearShuffleList();
+			}
+		}
+
+		private void ctrlAlbumArt_MouseEnter(object sender, EventArgs e)
+		{
+			if (ctrlAlbumArt.Image != null)
+			{
+				ctrlAlbumArt.Cursor = Cursors.Hand;
+			}
+		}
+
+		private void ctrlAlbumArt_MouseLeave(object sender, EventArgs e)
+		{
+			ctrlAlbumArt.Cursor = Cursors.Default;
+		}
+
+		/// <summary>
+		/// Shows the album art at full size in a plain window.
+		/// </summary>
+		private void ctrlAlbumArt_DoubleClick(object sender, EventArgs e)
+		{
+			if (ctrlAlbumArt.Image == null)
+			{
+				return;
+			}
+			Form frmArt = new Form();
+			frmArt.Text = lblPlaying.Text;
+			frmArt.ClientSize = ctrlAlbumArt.Image.Size;
+			frmArt.StartPosition = FormStartPosition.CenterParent;
+			PictureBox picture = new PictureBox();
+			picture.Dock = DockStyle.Fill;
+			picture.Image = ctrlAlbumArt.Image;
+			frmArt.Controls.Add(picture);
+			frmArt.ShowDialog(this);
+		}
+		#endregion
+
+		#region Playlist
+		private void itemOpen_Click(object sender, EventArgs e) { }
+		private void btnPAddTrack_Click(object sender, EventArgs e) { }
+		private void itemAddAlbumToPlaylist_Click(object sender, EventArgs e) { }
+		private void btnPAddAlbums_Click(object sender, EventArgs e) { }
+		private void lstVPlaylist_DragEnter(object sender, DragEventArgs e) { }
+		private void lstVPlaylist_DragDrop(object sender, DragEventArgs e) { }
+		private void btnPOpen_Click(object sender, EventArgs e) { }
+		private void btnPSave_Click(object sender, EventArgs e) { }
+		private void btnReload_Click(object sender, EventArgs e) { }
+		private void btnMoveUp_Click(object sender, EventArgs e) { }
+		private void btnMoveDown_Click(object sender, EventArgs e) { }
+		private void itemRemovePTrack_Click(object sender, EventArgs e) { }
+		private void itemClearPlaylist_Click(object sender, EventArgs e) { }
+		private void itemPSelectAllTracks_Click(object sender, EventArgs e) { }
+		private void lstVPlaylist_KeyDown(object sender, KeyEventArgs e) { }
+		private void lstVPlaylist_KeyUp(object sender, KeyEventArgs e) { }
+		private void lstVPlaylist_DoubleClick(object sender, EventArgs e) { }
+		private void lstVPlaylist_ColumnClick(object sender, ColumnClickEventArgs e) { }
+		private void ctrlPlaylistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
+		private void lstVPlaylist_MouseEnter(object sender, EventArgs e) { }
+		private void btnSearchPlaylist_Click(object sender, EventArgs e) { }
+		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e) { }
+		private void itemPTrack_Click(object sender, EventArgs e) { }
+		private void itemRTrack_Click(object sender, EventArgs e) { }
+		private void itemPAddToLibrary_Click(object sender, EventArgs e) { }
+		private void tabPlaylist_Enter(object sender, EventArgs e) { }
+		#endregion
+
+		#region Statistics and track details
+		private void lstOptions_SelectedIndexChanged(object sender, EventArgs e) { }
+		private void lstVRelevantTracks_DoubleClick(object sender, EventArgs e) { }
+		private void itemStatisticsPlayTrack_Click(object sender, EventArgs e) { }
+		private void ctrlStatisticsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
+		private void itemProperties_Click(object sender, EventArgs e) { }
+		private void itemPProperties_Click(object sender, EventArgs e) { }
+		private void itemStatisticsProperties_Click(object sender, EventArgs e) { }
+		private void itemTrackProperties_Click(object sender, EventArgs e) { }
+		private void itemViewTrackProperties_Click(object sender, EventArgs e) { }
+		private void itemEditArtistName_Click(object sender, EventArgs e) { }
+		private void itemEditAlbumName_Click(object sender, EventArgs e) { }
+		private void itemViewSimilarTracks_Click(object sender, EventArgs e) { }
+		#endregion
+
+		#region Window, settings and services
+		private void itemHide_Click(object sender, EventArgs e) { }
+		private void ctrlIcon_DoubleClick(object sender, EventArgs e) { }
+		private void itemShowApplication_Click(object sender, EventArgs e) { }
+		private void itemExit_Click(object sender, EventArgs e) { }
+		private void itemMExit_Click(object sender, EventArgs e) { }
+		private void chkShowAllControls_Click(object sender, EventArgs e) { }
+		private void showPlayerStatus_Click(object sender, EventArgs e) { }
+		private void itemCustomise_Click(object sender, EventArgs e) { }
+		private void itemWLMMusic_Click(object sender, EventArgs e) { }
+		private void itemSkypeMusic_Click(object sender, EventArgs e) { }
+		private void itemCheckForUpdates_Click(object sender, EventArgs e) { }
+		private void itemWebsite_Click(object sender, EventArgs e) { }
+		private void itemAbout_Click(object sender, EventArgs e) { }
+		#endregion
 	}
 }
