@@ -36,6 +36,11 @@ namespace musicPlayer
 		/// True while the scan on the background thread was started by the library generator.
 		/// </summary>
 		private bool bGeneratorScan;
+
+		/// <summary>
+		/// Height of the tabs while View > Show all controls hides them.
+		/// </summary>
+		private int iHiddenTabHeight;
 		#endregion
 
 		public frmMain()
@@ -46,11 +51,70 @@ namespace musicPlayer
 		#region Start and close
 		private void frmMain_Load(object sender, EventArgs e)
 		{
+			Directory.CreateDirectory(MusicSettings.GetApplicationDataLocation());
+			Directory.CreateDirectory(MusicSettings.GetPlaylistLocation());
+			ctrlIcon.Visible = true;
+
 			LoadLibrary();
+			ApplySettings();
+		}
+
+		/// <summary>
+		/// Reads the settings frmSettings writes and applies them; a malformed file is reported and
+		/// the defaults stay.
+		/// </summary>
+		private void ApplySettings()
+		{
+			if (!File.Exists(MusicSettings.GetSettingsFile()))
+			{
+				return;
+			}
+
+			XmlDocument xmlSettings = new XmlDocument();
+			try
+			{
+				xmlSettings.Load(MusicSettings.GetSettingsFile());
+			}
+			catch (XmlException ex)
+			{
+				MessageBox.Show(ex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+
+			Dictionary<string, string> settings = new Dictionary<string, string>();
+			foreach (XmlNode xmlSetting in xmlSettings.DocumentElement.ChildNodes)
+			{
+				settings[xmlSetting.Name] = xmlSetting.InnerText;
+			}
+
+			if (settings.ContainsKey("AutoWebNavigate"))
+			{
+				MusicSettings.AutoNavigateLinks = settings["AutoWebNavigate"] == "Yes";
+			}
+			if (settings.ContainsKey("AutoTrackNavigate"))
+			{
+				MusicSettings.AutoSelectSavedTrack = settings["AutoTrackNavigate"] == "Yes";
+			}
+			if (settings.ContainsKey("AutoMSN") && settings["AutoMSN"] == "Yes")
+			{
+				itemWLMMusic.Checked = true;
+				itemWLMMusic_Click(itemWLMMusic, EventArgs.Empty);
+			}
+			if (settings.ContainsKey("AutoSkype") && settings["AutoSkype"] == "Yes")
+			{
+				itemSkypeMusic.Checked = true;
+				itemSkypeMusic_Click(itemSkypeMusic, EventArgs.Empty);
+			}
+			if (settings.ContainsKey("AutoHide") && settings["AutoHide"] == "Yes")
+			{
+				BeginInvoke(new UpdateHandler(HideToTray));
+			}
 		}
 
 		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			StopPlayback();
+			ctrlIcon.Visible = false;
 		}
 		#endregion
 
@@ -221,19 +285,25 @@ namespace musicPlayer
 		private void itemLibraryGenerator_Click(object sender, EventArgs e)
 		{
 			ctrlAlbumBrowse.Description = "Select your music folder";
-			if (ctrlAlbumBrowse.ShowDialog() != DialogResult.OK)
+			if (ctrlAlbumBrowse.ShowDialog() == DialogResult.OK)
 			{
-				return;
+				GenerateLibrary(ctrlAlbumBrowse.SelectedPath);
 			}
+		}
 
+		/// <summary>
+		/// Starts a new library of the folder and scans it.
+		/// </summary>
+		private void GenerateLibrary(string sFolder)
+		{
 			Directory.CreateDirectory(MusicSettings.GetApplicationDataLocation());
 			using (XmlWriter writer = XmlWriter.Create(MusicSettings.GetLibraryFile()))
 			{
 				writer.WriteStartElement("MPlayer");
-				writer.WriteAttributeString("Folder", ctrlAlbumBrowse.SelectedPath);
+				writer.WriteAttributeString("Folder", sFolder);
 				writer.WriteEndElement();
 			}
-			MusicSettings.sMusicStorageFolder = ctrlAlbumBrowse.SelectedPath;
+			MusicSettings.sMusicStorageFolder = sFolder;
 
 			StartLibraryScan(true);
 		}
@@ -664,6 +734,32 @@ namespace musicPlayer
 		/// </summary>
 		private void SetMessengerStatus(bool bEnable)
 		{
+			if (MusicSettings.WLMPluginStatus)
+			{
+				musicStatus.SetWLMMusicStatus(bEnable, PlayingTag(2), PlayingTag(3), PlayingTag(4));
+			}
+			if (MusicSettings.SkypePluginStatus)
+			{
+				musicStatus.SetSkypeMusicStatus(bEnable, PlayingTag(2), PlayingTag(3), PlayingTag(4));
+			}
+		}
+
+		/// <summary>
+		/// The playing track's title (2), artist (3) or album (4), as the list columns number them;
+		/// empty when nothing was played.
+		/// </summary>
+		private string PlayingTag(int iColumn)
+		{
+			if (playingTrack == null)
+			{
+				return "";
+			}
+			return iColumn == 2 ? playingTrack.getTrackTitle() : iColumn == 3 ? playingTrack.getArtistName() : playingTrack.getAlbumName();
+		}
+
+		private bool IsPlaying()
+		{
+			return ctrlPlayer.playState == WMPLib.WMPPlayState.wmppsPlaying || ctrlPlayer.playState == WMPLib.WMPPlayState.wmppsPaused;
 		}
 
 		/// <summary>
@@ -1030,19 +1126,125 @@ namespace musicPlayer
 		#endregion
 
 		#region Window, settings and services
-		private void itemHide_Click(object sender, EventArgs e) { }
-		private void ctrlIcon_DoubleClick(object sender, EventArgs e) { }
-		private void itemShowApplication_Click(object sender, EventArgs e) { }
-		private void itemExit_Click(object sender, EventArgs e) { }
-		private void itemMExit_Click(object sender, EventArgs e) { }
-		private void chkShowAllControls_Click(object sender, EventArgs e) { }
-		private void showPlayerStatus_Click(object sender, EventArgs e) { }
-		private void itemCustomise_Click(object sender, EventArgs e) { }
-		private void itemWLMMusic_Click(object sender, EventArgs e) { }
-		private void itemSkypeMusic_Click(object sender, EventArgs e) { }
-		private void itemCheckForUpdates_Click(object sender, EventArgs e) { }
-		private void itemWebsite_Click(object sender, EventArgs e) { }
-		private void itemAbout_Click(object sender, EventArgs e) { }
+		/// <summary>
+		/// Hides the window; the tray icon brings it back.
+		/// </summary>
+		private void HideToTray()
+		{
+			Hide();
+			if (!MusicSettings.HideMessage)
+			{
+				ctrlIcon.ShowBalloonTip(3000, "M-Player", "M-Player is still running here. Double-click to show it.", ToolTipIcon.Info);
+				MusicSettings.HideMessage = true;
+			}
+		}
+
+		private void ShowFromTray()
+		{
+			Show();
+			WindowState = FormWindowState.Normal;
+			Activate();
+		}
+
+		private void itemHide_Click(object sender, EventArgs e)
+		{
+			HideToTray();
+		}
+
+		private void ctrlIcon_DoubleClick(object sender, EventArgs e)
+		{
+			ShowFromTray();
+		}
+
+		private void itemShowApplication_Click(object sender, EventArgs e)
+		{
+			ShowFromTray();
+		}
+
+		private void itemExit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void itemMExit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		/// <summary>
+		/// Unchecked, hides the tabs and shrinks the window to the player; checked, restores both.
+		/// </summary>
+		private void chkShowAllControls_Click(object sender, EventArgs e)
+		{
+			if (chkShowAllControls.Checked)
+			{
+				Height += iHiddenTabHeight;
+				ctrlTab.Visible = true;
+			}
+			else
+			{
+				iHiddenTabHeight = ctrlTab.Height;
+				ctrlTab.Visible = false;
+				Height -= iHiddenTabHeight;
+			}
+		}
+
+		private void showPlayerStatus_Click(object sender, EventArgs e)
+		{
+			ctrlIcon.ShowBalloonTip(3000, "M-Player", IsPlaying() ? "Playing: " + lblPlaying.Text : "Nothing is playing.", ToolTipIcon.Info);
+		}
+
+		private void itemCustomise_Click(object sender, EventArgs e)
+		{
+			using (frmSettings settings = new frmSettings())
+			{
+				settings.ShowDialog(this);
+			}
+		}
+
+		private void itemWLMMusic_Click(object sender, EventArgs e)
+		{
+			MusicSettings.WLMPluginStatus = itemWLMMusic.Checked;
+			musicStatus.SetWLMMusicStatus(itemWLMMusic.Checked && IsPlaying(), PlayingTag(2), PlayingTag(3), PlayingTag(4));
+		}
+
+		private void itemSkypeMusic_Click(object sender, EventArgs e)
+		{
+			if (itemSkypeMusic.Checked && !musicStatus.IsSkypeRunning())
+			{
+				MessageBox.Show("Skype is not running.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				itemSkypeMusic.Checked = false;
+				return;
+			}
+			MusicSettings.SkypePluginStatus = itemSkypeMusic.Checked;
+			musicStatus.SetSkypeMusicStatus(itemSkypeMusic.Checked && IsPlaying(), PlayingTag(2), PlayingTag(3), PlayingTag(4));
+		}
+
+		private void itemCheckForUpdates_Click(object sender, EventArgs e)
+		{
+			using (frmUpdater updater = new frmUpdater())
+			{
+				updater.ShowDialog(this);
+			}
+		}
+
+		private void itemWebsite_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Process.Start("http://updates.example/");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		private void itemAbout_Click(object sender, EventArgs e)
+		{
+			MessageBox.Show("M-Player\nVersion " + Properties.Settings.Default["Version"], "About M-Player",
+				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
 		#endregion
 	}
 }

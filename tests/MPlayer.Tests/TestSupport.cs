@@ -118,7 +118,9 @@ namespace MPlayer.Tests
                     {
                         if (messages != null)
                         {
-                            messages.Add(form.Text + ": " + string.Join(" ", ControlTexts(form)));
+                            // Mono's message box draws its text itself and keeps it in msgbox_text.
+                            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            messages.Add(form.Text + ": " + (text == null ? "" : text.GetValue(form) + " ") + string.Join(" ", ControlTexts(form)));
                         }
                         form.Close();
                     }
@@ -139,6 +141,13 @@ namespace MPlayer.Tests
             {
                 yield return form;
             }
+        }
+
+        public static object[] Cast(this ListBox.ObjectCollection items)
+        {
+            object[] values = new object[items.Count];
+            items.CopyTo(values, 0);
+            return values;
         }
 
         private static IEnumerable<string> ControlTexts(Control parent)
