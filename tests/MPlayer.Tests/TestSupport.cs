@@ -143,6 +143,13 @@ namespace MPlayer.Tests
             }
         }
 
+        public static string[] OrderBy(this string[] values)
+        {
+            string[] sorted = (string[])values.Clone();
+            Array.Sort(sorted);
+            return sorted;
+        }
+
         public static object[] Cast(this ListBox.ObjectCollection items)
         {
             object[] values = new object[items.Count];
