@@ -986,15 +986,147 @@ namespace musicPlayer
 		#endregion
 
 		#region Playlist
-		private void itemOpen_Click(object sender, EventArgs e) { }
-		private void btnPAddTrack_Click(object sender, EventArgs e) { }
-		private void itemAddAlbumToPlaylist_Click(object sender, EventArgs e) { }
-		private void btnPAddAlbums_Click(object sender, EventArgs e) { }
-		private void lstVPlaylist_DragEnter(object sender, DragEventArgs e) { }
-		private void lstVPlaylist_DragDrop(object sender, DragEventArgs e) { }
-		private void btnPOpen_Click(object sender, EventArgs e) { }
-		private void btnPSave_Click(object sender, EventArgs e) { }
-		private void btnReload_Click(object sender, EventArgs e) { }
+		/// <summary>
+		/// Shows the number of playlist tracks in the group box title.
+		/// </summary>
+		private void ShowPlaylistCount()
+		{
+			ctrlVPlaylist.Text = "Playlist (" + lstVPlaylist.Items.Count + ")";
+		}
+
+		/// <summary>
+		/// Adds the files to the playlist in the given order.
+		/// </summary>
+		private void AddFilesToPlaylist(string[] files)
+		{
+			MusicSettings.PlaylistStopLoading = false;
+			foreach (string sFile in files)
+			{
+				MusicPlaylist.AddFileToPlaylist(sFile, lstVPlaylist, ctrlVPlaylist);
+			}
+		}
+
+		/// <summary>
+		/// Adds the folder's .mp3 and .wma files to the playlist in name order.
+		/// </summary>
+		private void AddFolderToPlaylist(string sFolder)
+		{
+			List<string> files = new List<string>(Directory.GetFiles(sFolder, "*.mp3"));
+			files.AddRange(Directory.GetFiles(sFolder, "*.wma"));
+			files.Sort(StringComparer.OrdinalIgnoreCase);
+			AddFilesToPlaylist(files.ToArray());
+		}
+
+		/// <summary>
+		/// Asks for audio files and adds them to the playlist.
+		/// </summary>
+		private void AddFilesFromDialog()
+		{
+			ctrlOpenDialog.Filter = "Audio files (*.mp3, *.wma)|*.mp3;*.wma";
+			ctrlOpenDialog.Multiselect = true;
+			ctrlOpenDialog.FileName = "";
+			if (ctrlOpenDialog.ShowDialog() == DialogResult.OK)
+			{
+				AddFilesToPlaylist(ctrlOpenDialog.FileNames);
+			}
+		}
+
+		/// <summary>
+		/// Asks for a folder and adds its audio files to the playlist.
+		/// </summary>
+		private void AddFolderFromDialog()
+		{
+			ctrlAlbumBrowse.Description = "Select an album folder";
+			if (ctrlAlbumBrowse.ShowDialog() == DialogResult.OK)
+			{
+				AddFolderToPlaylist(ctrlAlbumBrowse.SelectedPath);
+			}
+		}
+
+		private void itemOpen_Click(object sender, EventArgs e)
+		{
+			AddFilesFromDialog();
+		}
+
+		private void btnPAddTrack_Click(object sender, EventArgs e)
+		{
+			AddFilesFromDialog();
+		}
+
+		private void itemAddAlbumToPlaylist_Click(object sender, EventArgs e)
+		{
+			AddFolderFromDialog();
+		}
+
+		private void btnPAddAlbums_Click(object sender, EventArgs e)
+		{
+			AddFolderFromDialog();
+		}
+
+		private void lstVPlaylist_DragEnter(object sender, DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		/// <summary>
+		/// Adds the dropped files, and the audio files of dropped folders, in the order dropped.
+		/// </summary>
+		private void lstVPlaylist_DragDrop(object sender, DragEventArgs e)
+		{
+			foreach (string sPath in (string[])e.Data.GetData(DataFormats.FileDrop))
+			{
+				if (Directory.Exists(sPath))
+				{
+					AddFolderToPlaylist(sPath);
+				}
+				else
+				{
+					AddFilesToPlaylist(new string[] { sPath });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Opens a playlist file; the list is cleared first unless Append is checked.
+		/// </summary>
+		private void OpenPlaylistFile(string sFile)
+		{
+			if (!chkAppendPlaylist.Checked)
+			{
+				lstVPlaylist.Items.Clear();
+			}
+			MusicPlaylist.OpenPlaylist(sFile, lstVPlaylist, ctrlVPlaylist);
+			ShowPlaylistCount();
+		}
+
+		private void btnPOpen_Click(object sender, EventArgs e)
+		{
+			ctrlOpenDialog.Filter = "Playlists (*.xml)|*.xml";
+			ctrlOpenDialog.Multiselect = false;
+			ctrlOpenDialog.FileName = "";
+			ctrlOpenDialog.InitialDirectory = MusicSettings.GetPlaylistLocation();
+			if (ctrlOpenDialog.ShowDialog() == DialogResult.OK)
+			{
+				OpenPlaylistFile(ctrlOpenDialog.FileName);
+			}
+		}
+
+		private void btnPSave_Click(object sender, EventArgs e)
+		{
+			ctrlSaveDialog.Filter = "Playlists (*.xml)|*.xml";
+			ctrlSaveDialog.InitialDirectory = MusicSettings.GetPlaylistLocation();
+			if (ctrlSaveDialog.ShowDialog() == DialogResult.OK)
+			{
+				MusicPlaylist.SavePlaylist(ctrlSaveDialog.FileName, lstVPlaylist);
+			}
+		}
+
+		private void btnReload_Click(object sender, EventArgs e)
+		{
+			MusicPlaylist.ReloadPlaylist(lstVPlaylist, ctrlVPlaylist);
+			ShowPlaylistCount();
+		}
+
 		private void btnMoveUp_Click(object sender, EventArgs e) { }
 		private void btnMoveDown_Click(object sender, EventArgs e) { }
 		private void itemRemovePTrack_Click(object sender, EventArgs e) { }
