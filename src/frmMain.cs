@@ -1127,20 +1127,132 @@ namespace musicPlayer
 			ShowPlaylistCount();
 		}
 
-		private void btnMoveUp_Click(object sender, EventArgs e) { }
-		private void btnMoveDown_Click(object sender, EventArgs e) { }
-		private void itemRemovePTrack_Click(object sender, EventArgs e) { }
-		private void itemClearPlaylist_Click(object sender, EventArgs e) { }
-		private void itemPSelectAllTracks_Click(object sender, EventArgs e) { }
-		private void lstVPlaylist_KeyDown(object sender, KeyEventArgs e) { }
-		private void lstVPlaylist_KeyUp(object sender, KeyEventArgs e) { }
-		private void lstVPlaylist_DoubleClick(object sender, EventArgs e) { }
-		private void lstVPlaylist_ColumnClick(object sender, ColumnClickEventArgs e) { }
-		private void ctrlPlaylistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
-		private void lstVPlaylist_MouseEnter(object sender, EventArgs e) { }
+		/// <summary>
+		/// Moves the selected row by the given number of places and keeps it selected.
+		/// </summary>
+		private void MovePlaylistRow(int iOffset)
+		{
+			if (lstVPlaylist.SelectedItems.Count == 0)
+			{
+				return;
+			}
+			ListViewItem lvItem = lstVPlaylist.SelectedItems[0];
+			int iIndex = lvItem.Index + iOffset;
+			if (iIndex < 0 || iIndex >= lstVPlaylist.Items.Count)
+			{
+				return;
+			}
+			// A sorted list would put the row back in its sorted place.
+			lstVPlaylist.Sorting = SortOrder.None;
+			lstVPlaylist.Items.Remove(lvItem);
+			lstVPlaylist.Items.Insert(iIndex, lvItem);
+			lvItem.Selected = true;
+			lvItem.EnsureVisible();
+			lstVPlaylist.Focus();
+		}
+
+		private void btnMoveUp_Click(object sender, EventArgs e)
+		{
+			MovePlaylistRow(-1);
+		}
+
+		private void btnMoveDown_Click(object sender, EventArgs e)
+		{
+			MovePlaylistRow(1);
+		}
+
+		private void itemRemovePTrack_Click(object sender, EventArgs e)
+		{
+			while (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				ListViewItem lvItem = lstVPlaylist.SelectedItems[0];
+				if (MusicSettings.ShuffleFlag)
+				{
+					MusicShuffle.RemoveShuffleTrack(lvItem.SubItems[9].Text);
+				}
+				lvItem.Remove();
+			}
+			ShowPlaylistCount();
+		}
+
+		private void itemClearPlaylist_Click(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistStopLoading = true;
+			MusicShuffle.ClearShuffleList();
+			lstVPlaylist.Items.Clear();
+			ShowPlaylistCount();
+		}
+
+		private void itemPSelectAllTracks_Click(object sender, EventArgs e)
+		{
+			foreach (ListViewItem lvItem in lstVPlaylist.Items)
+			{
+				lvItem.Selected = true;
+			}
+		}
+
+		/// <summary>
+		/// Enter in the playlist goes to its key handlers instead of the form's AcceptButton.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData == Keys.Enter && lstVPlaylist.Focused)
+			{
+				return false;
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+		private void lstVPlaylist_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Delete)
+			{
+				itemRemovePTrack_Click(sender, e);
+			}
+			else if (e.Control && e.KeyCode == Keys.A)
+			{
+				itemPSelectAllTracks_Click(sender, e);
+			}
+		}
+
+		private void lstVPlaylist_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				itemPTrack_Click(sender, e);
+			}
+		}
+
+		private void lstVPlaylist_DoubleClick(object sender, EventArgs e)
+		{
+			itemPTrack_Click(sender, e);
+		}
+
+		private void lstVPlaylist_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			SortList(lstVPlaylist, e.Column);
+		}
+
+		private void ctrlPlaylistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstVPlaylist.Items.Count == 0;
+		}
+
+		private void lstVPlaylist_MouseEnter(object sender, EventArgs e)
+		{
+			lstVPlaylist.Focus();
+		}
+
+		private void itemPTrack_Click(object sender, EventArgs e)
+		{
+			if (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				PlayTrack(lstVPlaylist.SelectedItems[0]);
+			}
+		}
+
 		private void btnSearchPlaylist_Click(object sender, EventArgs e) { }
 		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e) { }
-		private void itemPTrack_Click(object sender, EventArgs e) { }
 		private void itemRTrack_Click(object sender, EventArgs e) { }
 		private void itemPAddToLibrary_Click(object sender, EventArgs e) { }
 		private void tabPlaylist_Enter(object sender, EventArgs e) { }

@@ -120,5 +120,82 @@ namespace MPlayer.Tests
                 Assert.Equal(new[] { files[2], files[1], files[2], files[1] }, Files(main));
             }
         }
+
+        [Fact]
+        public void MovedRowStaysSelectedAndPlacedInASortedList()
+        {
+            string[] files = MakeThree(TestSupport.CleanData());
+            using (frmMain main = Open())
+            {
+                ListView list = List(main);
+                Drop(main, files);
+                TestSupport.Call(main, "lstVPlaylist_ColumnClick", main, new ColumnClickEventArgs(2));
+                TestSupport.Call(main, "lstVPlaylist_ColumnClick", main, new ColumnClickEventArgs(2));
+                Assert.Equal(new[] { files[2], files[1], files[0] }, Files(main));
+
+                list.Items[2].Selected = true;
+                TestSupport.Call(main, "btnMoveUp_Click");
+                Assert.Equal(new[] { files[2], files[0], files[1] }, Files(main));
+
+                TestSupport.Call(main, "btnMoveDown_Click");
+                TestSupport.Call(main, "btnMoveDown_Click");
+                Assert.Equal(new[] { files[2], files[1], files[0] }, Files(main));
+                Assert.Equal(files[0], list.SelectedItems.Cast<ListViewItem>().Single().SubItems[9].Text);
+            }
+        }
+
+        [Fact]
+        public void DeleteKeyCtrlAAndClearKeepCountShuffleAndMenuInStep()
+        {
+            string[] files = MakeThree(TestSupport.CleanData());
+            using (frmMain main = Open())
+            {
+                ListView list = List(main);
+                Drop(main, files);
+                TestSupport.Get<ToolStripMenuItem>(main, "itemShuffle").Checked = true;
+                TestSupport.Call(main, "itemShuffle_Click");
+
+                list.Items[1].Selected = true;
+                TestSupport.Call(main, "lstVPlaylist_KeyDown", list, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(new[] { files[0], files[2] }, Files(main));
+                Assert.Equal("Playlist (2)", Title(main));
+                Assert.Equal(files[2], MusicShuffle.GetNextTrackFile());
+                Assert.Null(MusicShuffle.GetNextTrackFile());
+
+                TestSupport.Call(main, "lstVPlaylist_KeyDown", list, new KeyEventArgs(Keys.Control | Keys.A));
+                Assert.Equal(2, list.SelectedItems.Count);
+
+                CancelEventArgs opening = new CancelEventArgs();
+                TestSupport.Call(main, "ctrlPlaylistMenu_Opening", main, opening);
+                Assert.False(opening.Cancel);
+
+                TestSupport.Call(main, "itemClearPlaylist_Click");
+                Assert.Empty(Files(main));
+                Assert.Equal("Playlist (0)", Title(main));
+                Assert.True(MusicSettings.PlaylistStopLoading);
+                Assert.True(MusicShuffle.ClearedState);
+                TestSupport.Call(main, "ctrlPlaylistMenu_Opening", main, opening);
+                Assert.True(opening.Cancel);
+                MusicSettings.ShuffleFlag = false;
+            }
+        }
+
+        [Fact]
+        public void EnterInThePlaylistPlaysTheSelectedRowNotTheSearchButton()
+        {
+            string[] files = MakeThree(TestSupport.CleanData());
+            using (frmMain main = Open())
+            {
+                ListView list = List(main);
+                Drop(main, files);
+                list.Focus();
+                Assert.True(TestSupport.WaitFor(() => list.Focused));
+                Assert.False((bool)TestSupport.Call(main, "ProcessDialogKey", Keys.Enter));
+
+                list.Items[1].Selected = true;
+                TestSupport.Call(main, "lstVPlaylist_KeyUp", list, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(files[1], TestSupport.Get<string>(main, "sPlayingFile"));
+            }
+        }
     }
 }
