@@ -354,6 +354,30 @@ namespace musicPlayer
             }//foreach (DataRow row in addedFilesDT.Rows)
         }
 
+        /// <summary>
+        /// Adds the given files to the library through AddFiles, writes Library.xml and copies it
+        /// over the read copy.
+        /// </summary>
+        public static void AddFilesToLibrary(System.Collections.Generic.List<string> files)
+        {
+            xmlLibrary = new XmlDocument();
+            xmlLibrary.Load(MusicSettings.GetLibraryFile());
+            libraryScanTrack = new MusicTrack();
+
+            addedFilesDT = new DataTable();
+            addedFilesDT.Columns.Add("File", System.Type.GetType("System.String"));
+            addedFilesDT.Columns.Add("Error", System.Type.GetType("System.String"));
+            foreach (string sFile in files)
+            {
+                addedFilesDT.Rows.Add(sFile, "No");
+            }
+            AddFiles();
+
+            xmlLibrary.Save(MusicSettings.GetLibraryFile());
+            File.Copy(MusicSettings.GetLibraryFile(), MusicSettings.GetLibraryReadFile(), true);
+            xmlLibrary = null;
+        }
+
 		/// <summary>
 		/// This does the entire library scanning routine. It handles files being added
 		/// and removed.

@@ -1243,6 +1243,53 @@ namespace musicPlayer
 			lstVPlaylist.Focus();
 		}
 
+		/// <summary>
+		/// Selects the rows whose title, artist or album contains the text, ignoring case.
+		/// </summary>
+		private void btnSearchPlaylist_Click(object sender, EventArgs e)
+		{
+			string sText = txtPlaylistSearch.Text.Trim();
+			if (sText.Length == 0)
+			{
+				MessageBox.Show("Please enter the text to search for.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			if (!txtPlaylistSearch.Items.Contains(sText))
+			{
+				txtPlaylistSearch.Items.Add(sText);
+			}
+
+			lstVPlaylist.SelectedItems.Clear();
+			foreach (ListViewItem lvItem in lstVPlaylist.Items)
+			{
+				for (int i = 2; i <= 4; i++)
+				{
+					if (lvItem.SubItems[i].Text.IndexOf(sText, StringComparison.OrdinalIgnoreCase) >= 0)
+					{
+						lvItem.Selected = true;
+						break;
+					}
+				}
+			}
+			if (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				lstVPlaylist.SelectedItems[0].EnsureVisible();
+			}
+			lstVPlaylist.Focus();
+		}
+
+		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e)
+		{
+			ListViewItem lvItem = FindRow(lstVPlaylist, sPlayingFile);
+			if (lvItem != null)
+			{
+				lstVPlaylist.SelectedItems.Clear();
+				lvItem.Selected = true;
+				lvItem.EnsureVisible();
+				lstVPlaylist.Focus();
+			}
+		}
+
 		private void itemPTrack_Click(object sender, EventArgs e)
 		{
 			if (lstVPlaylist.SelectedItems.Count > 0)
@@ -1251,11 +1298,36 @@ namespace musicPlayer
 			}
 		}
 
-		private void btnSearchPlaylist_Click(object sender, EventArgs e) { }
-		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e) { }
-		private void itemRTrack_Click(object sender, EventArgs e) { }
-		private void itemPAddToLibrary_Click(object sender, EventArgs e) { }
-		private void tabPlaylist_Enter(object sender, EventArgs e) { }
+		private void itemRTrack_Click(object sender, EventArgs e)
+		{
+			itemRepeat.Checked = true;
+			MusicSettings.RepeatFlag = true;
+			itemPTrack_Click(sender, e);
+		}
+
+		/// <summary>
+		/// Adds the selected files that are not in the library to it, as the scan does.
+		/// </summary>
+		private void itemPAddToLibrary_Click(object sender, EventArgs e)
+		{
+			List<string> files = new List<string>();
+			foreach (ListViewItem lvItem in lstVPlaylist.SelectedItems)
+			{
+				string sFile = lvItem.SubItems[9].Text;
+				if (!files.Contains(sFile) && !MusicSearch.IsFileInLibrary(sFile))
+				{
+					files.Add(sFile);
+				}
+			}
+			MusicLibraryScan.AddFilesToLibrary(files);
+			RefreshLibraryLists();
+		}
+
+		private void tabPlaylist_Enter(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistSelected = true;
+			MusicSettings.StatisticsSelected = false;
+		}
 		#endregion
 
 		#region Statistics and track details

@@ -197,5 +197,79 @@ namespace MPlayer.Tests
                 Assert.Equal(files[1], TestSupport.Get<string>(main, "sPlayingFile"));
             }
         }
+
+        [Fact]
+        public void SearchSelectsTitleArtistOrAlbumMatchesIgnoringCase()
+        {
+            string[] files = MakeThree(TestSupport.CleanData());
+            List<string> messages = new List<string>();
+            using (frmMain main = Open(messages))
+            {
+                ListView list = List(main);
+                ComboBox search = TestSupport.Get<ComboBox>(main, "txtPlaylistSearch");
+                string sTitle = TestSupport.MakeMp3(Path.GetDirectoryName(files[0]), "d.mp3", "Screwball", "Band", "First");
+                Drop(main, files);
+                Drop(main, sTitle);
+
+                search.Text = "CREW";
+                TestSupport.Call(main, "btnSearchPlaylist_Click");
+                TestSupport.Call(main, "btnSearchPlaylist_Click");
+                Assert.Equal(new[] { files[0], files[1], sTitle },
+                    list.SelectedItems.Cast<ListViewItem>().Select(lvItem => lvItem.SubItems[9].Text));
+                Assert.Single(search.Items);
+
+                search.Text = " ";
+                TestSupport.Call(main, "btnSearchPlaylist_Click");
+                Assert.Single(messages);
+                Assert.Equal(3, list.SelectedItems.Count);
+            }
+        }
+
+        [Fact]
+        public void RepeatTrackPlaysWithRepeatAndNowPlayingSelectsIt()
+        {
+            string[] files = MakeThree(TestSupport.CleanData());
+            using (frmMain main = Open())
+            {
+                ListView list = List(main);
+                Drop(main, files);
+                list.Items[1].Selected = true;
+                TestSupport.Call(main, "itemRTrack_Click");
+                Assert.Equal(files[1], TestSupport.Get<string>(main, "sPlayingFile"));
+                Assert.True(TestSupport.Get<ToolStripMenuItem>(main, "itemRepeat").Checked);
+                Assert.True(MusicSettings.RepeatFlag);
+                MusicSettings.RepeatFlag = false;
+
+                list.Items[1].Selected = false;
+                list.Items[2].Selected = true;
+                TestSupport.Call(main, "btnPlaylistNowPlaying_Click");
+                Assert.Same(list.Items[1], list.SelectedItems.Cast<ListViewItem>().Single());
+            }
+        }
+
+        [Fact]
+        public void AddToLibraryWritesEachNewFileOnceAndRefreshesTheArtists()
+        {
+            string sMusic = TestSupport.CleanData();
+            string sInside = TestSupport.MakeMp3(sMusic, "in.mp3", "Inside", "Band", "First");
+            TestSupport.ScanLibrary(sMusic);
+            string sNew = TestSupport.MakeMp3(sMusic, "new.mp3", "Newcomer song", "Newcomer", "Solo");
+
+            using (frmMain main = Open())
+            {
+                Drop(main, sInside, sNew, sNew);
+                TestSupport.Call(main, "itemPSelectAllTracks_Click");
+                TestSupport.Call(main, "itemPAddToLibrary_Click");
+
+                XmlDocument xmlLibrary = new XmlDocument();
+                xmlLibrary.Load(MusicSettings.GetLibraryReadFile());
+                XmlElement[] tracks = xmlLibrary.GetElementsByTagName("Track").Cast<XmlElement>().ToArray();
+                Assert.Equal(new[] { sInside, sNew }, tracks.Select(xmlTrack => xmlTrack.GetAttribute("File")));
+                Assert.Equal("Newcomer song", tracks[1].GetAttribute("Title"));
+                Assert.Equal("0", tracks[1].GetAttribute("TimesPlayed"));
+                Assert.Equal(File.ReadAllText(MusicSettings.GetLibraryFile()), File.ReadAllText(MusicSettings.GetLibraryReadFile()));
+                Assert.Contains("Newcomer", TestSupport.Get<ListBox>(main, "lstArtists").Items.Cast<string>());
+            }
+        }
     }
 }
