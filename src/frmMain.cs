@@ -1082,32 +1082,348 @@ namespace musicPlayer
 		#endregion
 
 		#region Playlist
-		private void itemOpen_Click(object sender, EventArgs e) { }
-		private void btnPAddTrack_Click(object sender, EventArgs e) { }
-		private void itemAddAlbumToPlaylist_Click(object sender, EventArgs e) { }
-		private void btnPAddAlbums_Click(object sender, EventArgs e) { }
-		private void lstVPlaylist_DragEnter(object sender, DragEventArgs e) { }
-		private void lstVPlaylist_DragDrop(object sender, DragEventArgs e) { }
-		private void btnPOpen_Click(object sender, EventArgs e) { }
-		private void btnPSave_Click(object sender, EventArgs e) { }
-		private void btnReload_Click(object sender, EventArgs e) { }
-		private void btnMoveUp_Click(object sender, EventArgs e) { }
-		private void btnMoveDown_Click(object sender, EventArgs e) { }
-		private void itemRemovePTrack_Click(object sender, EventArgs e) { }
-		private void itemClearPlaylist_Click(object sender, EventArgs e) { }
-		private void itemPSelectAllTracks_Click(object sender, EventArgs e) { }
-		private void lstVPlaylist_KeyDown(object sender, KeyEventArgs e) { }
-		private void lstVPlaylist_KeyUp(object sender, KeyEventArgs e) { }
-		private void lstVPlaylist_DoubleClick(object sender, EventArgs e) { }
-		private void lstVPlaylist_ColumnClick(object sender, ColumnClickEventArgs e) { }
-		private void ctrlPlaylistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
-		private void lstVPlaylist_MouseEnter(object sender, EventArgs e) { }
-		private void btnSearchPlaylist_Click(object sender, EventArgs e) { }
-		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e) { }
-		private void itemPTrack_Click(object sender, EventArgs e) { }
-		private void itemRTrack_Click(object sender, EventArgs e) { }
-		private void itemPAddToLibrary_Click(object sender, EventArgs e) { }
-		private void tabPlaylist_Enter(object sender, EventArgs e) { }
+		/// <summary>
+		/// Shows the number of playlist tracks in the group box title.
+		/// </summary>
+		private void ShowPlaylistCount()
+		{
+			ctrlVPlaylist.Text = "Playlist (" + lstVPlaylist.Items.Count + ")";
+		}
+
+		/// <summary>
+		/// Adds the files to the playlist in the given order.
+		/// </summary>
+		private void AddFilesToPlaylist(string[] files)
+		{
+			MusicSettings.PlaylistStopLoading = false;
+			foreach (string sFile in files)
+			{
+				MusicPlaylist.AddFileToPlaylist(sFile, lstVPlaylist, ctrlVPlaylist);
+			}
+		}
+
+		/// <summary>
+		/// Adds the folder's .mp3 and .wma files to the playlist in name order.
+		/// </summary>
+		private void AddFolderToPlaylist(string sFolder)
+		{
+			List<string> files = new List<string>(Directory.GetFiles(sFolder, "*.mp3"));
+			files.AddRange(Directory.GetFiles(sFolder, "*.wma"));
+			files.Sort(StringComparer.OrdinalIgnoreCase);
+			AddFilesToPlaylist(files.ToArray());
+		}
+
+		/// <summary>
+		/// Asks for audio files and adds them to the playlist.
+		/// </summary>
+		private void AddFilesFromDialog()
+		{
+			ctrlOpenDialog.Filter = "Audio files (*.mp3, *.wma)|*.mp3;*.wma";
+			ctrlOpenDialog.Multiselect = true;
+			ctrlOpenDialog.FileName = "";
+			if (ctrlOpenDialog.ShowDialog() == DialogResult.OK)
+			{
+				AddFilesToPlaylist(ctrlOpenDialog.FileNames);
+			}
+		}
+
+		/// <summary>
+		/// Asks for a folder and adds its audio files to the playlist.
+		/// </summary>
+		private void AddFolderFromDialog()
+		{
+			ctrlAlbumBrowse.Description = "Select an album folder";
+			if (ctrlAlbumBrowse.ShowDialog() == DialogResult.OK)
+			{
+				AddFolderToPlaylist(ctrlAlbumBrowse.SelectedPath);
+			}
+		}
+
+		private void itemOpen_Click(object sender, EventArgs e)
+		{
+			AddFilesFromDialog();
+		}
+
+		private void btnPAddTrack_Click(object sender, EventArgs e)
+		{
+			AddFilesFromDialog();
+		}
+
+		private void itemAddAlbumToPlaylist_Click(object sender, EventArgs e)
+		{
+			AddFolderFromDialog();
+		}
+
+		private void btnPAddAlbums_Click(object sender, EventArgs e)
+		{
+			AddFolderFromDialog();
+		}
+
+		private void lstVPlaylist_DragEnter(object sender, DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		/// <summary>
+		/// Adds the dropped files, and the audio files of dropped folders, in the order dropped.
+		/// </summary>
+		private void lstVPlaylist_DragDrop(object sender, DragEventArgs e)
+		{
+			foreach (string sPath in (string[])e.Data.GetData(DataFormats.FileDrop))
+			{
+				if (Directory.Exists(sPath))
+				{
+					AddFolderToPlaylist(sPath);
+				}
+				else
+				{
+					AddFilesToPlaylist(new string[] { sPath });
+				}
+			}
+		}
+
+		/// <summary>
+		/// Opens a playlist file; the list is cleared first unless Append is checked.
+		/// </summary>
+		private void OpenPlaylistFile(string sFile)
+		{
+			if (!chkAppendPlaylist.Checked)
+			{
+				lstVPlaylist.Items.Clear();
+			}
+			MusicPlaylist.OpenPlaylist(sFile, lstVPlaylist, ctrlVPlaylist);
+			ShowPlaylistCount();
+		}
+
+		private void btnPOpen_Click(object sender, EventArgs e)
+		{
+			ctrlOpenDialog.Filter = "Playlists (*.xml)|*.xml";
+			ctrlOpenDialog.Multiselect = false;
+			ctrlOpenDialog.FileName = "";
+			ctrlOpenDialog.InitialDirectory = MusicSettings.GetPlaylistLocation();
+			if (ctrlOpenDialog.ShowDialog() == DialogResult.OK)
+			{
+				OpenPlaylistFile(ctrlOpenDialog.FileName);
+			}
+		}
+
+		private void btnPSave_Click(object sender, EventArgs e)
+		{
+			ctrlSaveDialog.Filter = "Playlists (*.xml)|*.xml";
+			ctrlSaveDialog.InitialDirectory = MusicSettings.GetPlaylistLocation();
+			if (ctrlSaveDialog.ShowDialog() == DialogResult.OK)
+			{
+				MusicPlaylist.SavePlaylist(ctrlSaveDialog.FileName, lstVPlaylist);
+			}
+		}
+
+		private void btnReload_Click(object sender, EventArgs e)
+		{
+			MusicPlaylist.ReloadPlaylist(lstVPlaylist, ctrlVPlaylist);
+			ShowPlaylistCount();
+		}
+
+		/// <summary>
+		/// Moves the selected row by the given number of places and keeps it selected.
+		/// </summary>
+		private void MovePlaylistRow(int iOffset)
+		{
+			if (lstVPlaylist.SelectedItems.Count == 0)
+			{
+				return;
+			}
+			ListViewItem lvItem = lstVPlaylist.SelectedItems[0];
+			int iIndex = lvItem.Index + iOffset;
+			if (iIndex < 0 || iIndex >= lstVPlaylist.Items.Count)
+			{
+				return;
+			}
+			// A sorted list would put the row back in its sorted place.
+			lstVPlaylist.Sorting = SortOrder.None;
+			lstVPlaylist.Items.Remove(lvItem);
+			lstVPlaylist.Items.Insert(iIndex, lvItem);
+			lvItem.Selected = true;
+			lvItem.EnsureVisible();
+			lstVPlaylist.Focus();
+		}
+
+		private void btnMoveUp_Click(object sender, EventArgs e)
+		{
+			MovePlaylistRow(-1);
+		}
+
+		private void btnMoveDown_Click(object sender, EventArgs e)
+		{
+			MovePlaylistRow(1);
+		}
+
+		private void itemRemovePTrack_Click(object sender, EventArgs e)
+		{
+			while (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				ListViewItem lvItem = lstVPlaylist.SelectedItems[0];
+				if (MusicSettings.ShuffleFlag)
+				{
+					MusicShuffle.RemoveShuffleTrack(lvItem.SubItems[9].Text);
+				}
+				lvItem.Remove();
+			}
+			ShowPlaylistCount();
+		}
+
+		private void itemClearPlaylist_Click(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistStopLoading = true;
+			MusicShuffle.ClearShuffleList();
+			lstVPlaylist.Items.Clear();
+			ShowPlaylistCount();
+		}
+
+		private void itemPSelectAllTracks_Click(object sender, EventArgs e)
+		{
+			foreach (ListViewItem lvItem in lstVPlaylist.Items)
+			{
+				lvItem.Selected = true;
+			}
+		}
+
+		/// <summary>
+		/// Enter in the playlist goes to its key handlers instead of the form's AcceptButton.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData == Keys.Enter && lstVPlaylist.Focused)
+			{
+				return false;
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
+		private void lstVPlaylist_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Delete)
+			{
+				itemRemovePTrack_Click(sender, e);
+			}
+			else if (e.Control && e.KeyCode == Keys.A)
+			{
+				itemPSelectAllTracks_Click(sender, e);
+			}
+		}
+
+		private void lstVPlaylist_KeyUp(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				itemPTrack_Click(sender, e);
+			}
+		}
+
+		private void lstVPlaylist_DoubleClick(object sender, EventArgs e)
+		{
+			itemPTrack_Click(sender, e);
+		}
+
+		private void lstVPlaylist_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			SortList(lstVPlaylist, e.Column);
+		}
+
+		private void ctrlPlaylistMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstVPlaylist.Items.Count == 0;
+		}
+
+		private void lstVPlaylist_MouseEnter(object sender, EventArgs e)
+		{
+			lstVPlaylist.Focus();
+		}
+
+		/// <summary>
+		/// Selects the rows whose title, artist or album contains the text, ignoring case.
+		/// </summary>
+		private void btnSearchPlaylist_Click(object sender, EventArgs e)
+		{
+			string sText = txtPlaylistSearch.Text.Trim();
+			if (sText.Length == 0)
+			{
+				MessageBox.Show("Please enter the text to search for.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			if (!txtPlaylistSearch.Items.Contains(sText))
+			{
+				txtPlaylistSearch.Items.Add(sText);
+			}
+
+			lstVPlaylist.SelectedItems.Clear();
+			foreach (ListViewItem lvItem in lstVPlaylist.Items)
+			{
+				for (int i = 2; i <= 4; i++)
+				{
+					if (lvItem.SubItems[i].Text.IndexOf(sText, StringComparison.OrdinalIgnoreCase) >= 0)
+					{
+						lvItem.Selected = true;
+						break;
+					}
+				}
+			}
+			if (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				lstVPlaylist.SelectedItems[0].EnsureVisible();
+			}
+			lstVPlaylist.Focus();
+		}
+
+		private void btnPlaylistNowPlaying_Click(object sender, EventArgs e)
+		{
+			ListViewItem lvItem = FindRow(lstVPlaylist, sPlayingFile);
+			if (lvItem != null)
+			{
+				lstVPlaylist.SelectedItems.Clear();
+				lvItem.Selected = true;
+				lvItem.EnsureVisible();
+				lstVPlaylist.Focus();
+			}
+		}
+
+		private void itemPTrack_Click(object sender, EventArgs e)
+		{
+			if (lstVPlaylist.SelectedItems.Count > 0)
+			{
+				PlayTrack(lstVPlaylist.SelectedItems[0]);
+			}
+		}
+
+		private void itemRTrack_Click(object sender, EventArgs e)
+		{
+			itemRepeat.Checked = true;
+			MusicSettings.RepeatFlag = true;
+			itemPTrack_Click(sender, e);
+		}
+
+		/// <summary>
+		/// Adds the selected files that are not in the library to it, as the scan does.
+		/// </summary>
+		private void itemPAddToLibrary_Click(object sender, EventArgs e)
+		{
+			List<string> files = new List<string>();
+			foreach (ListViewItem lvItem in lstVPlaylist.SelectedItems)
+			{
+				string sFile = lvItem.SubItems[9].Text;
+				if (!files.Contains(sFile) && !MusicSearch.IsFileInLibrary(sFile))
+				{
+					files.Add(sFile);
+				}
+			}
+			MusicLibraryScan.AddFilesToLibrary(files);
+			RefreshLibraryLists();
+		}
+
+		private void tabPlaylist_Enter(object sender, EventArgs e)
+		{
+			MusicSettings.PlaylistSelected = true;
+			MusicSettings.StatisticsSelected = false;
+		}
 		#endregion
 
 		#region Statistics and track details
