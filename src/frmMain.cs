@@ -1015,10 +1015,89 @@ namespace musicPlayer
 		#endregion
 
 		#region Statistics and track details
-		private void lstOptions_SelectedIndexChanged(object sender, EventArgs e) { }
-		private void lstVRelevantTracks_DoubleClick(object sender, EventArgs e) { }
-		private void itemStatisticsPlayTrack_Click(object sender, EventArgs e) { }
-		private void ctrlStatisticsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
+		/// <summary>
+		/// A library track's sort key in a statistics view (lstOptions index): its play count for
+		/// Most played and Never played, the ticks of its LastPlayed or DateAdded (dd/MM/yyyy, as
+		/// MusicLibraryScan.AddFiles writes them; 0 when empty) for Recently played and added.
+		/// </summary>
+		private static long GetStatisticsKey(DataRow row, int iView)
+		{
+			if (iView == 1 || iView == 2)
+			{
+				DateTime date;
+				DateTime.TryParseExact(row[iView == 1 ? "LastPlayed" : "DateAdded"].ToString(), "dd/MM/yyyy",
+					System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
+				return date.Ticks;
+			}
+			int iTimesPlayed;
+			int.TryParse(row["TimesPlayed"].ToString(), out iTimesPlayed);
+			return iTimesPlayed;
+		}
+
+		/// <summary>
+		/// Fills lstVRelevantTracks with the chosen view's library tracks, largest key first
+		/// (tracks of equal key keep the library's order).
+		/// </summary>
+		private void lstOptions_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int iView = lstOptions.SelectedIndex;
+			List<DataRow> rows = new List<DataRow>();
+			List<long> keys = new List<long>();
+			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			{
+				long lKey = GetStatisticsKey(row, iView);
+				// Recently added takes every track, Never played those without a play count, the
+				// other two those with a play count or date.
+				if (iView == 2 || (iView >= 0 && (lKey == 0) == (iView == 3)))
+				{
+					int i = keys.Count;
+					while (i > 0 && keys[i - 1] < lKey)
+					{
+						i--;
+					}
+					keys.Insert(i, lKey);
+					rows.Insert(i, row);
+				}
+			}
+
+			lstVRelevantTracks.Items.Clear();
+			foreach (DataRow row in rows)
+			{
+				ListViewItem lvTrack = lstVRelevantTracks.Items.Add(row["Number"].ToString());
+				lvTrack.SubItems.Add(""); //Now Playing pointer
+				lvTrack.SubItems.Add(row["Title"].ToString());
+				lvTrack.SubItems.Add(row["Artist"].ToString());
+				lvTrack.SubItems.Add(row["Album"].ToString());
+				lvTrack.SubItems.Add(row["Genre"].ToString());
+				lvTrack.SubItems.Add(row["Duration"].ToString());
+				lvTrack.SubItems.Add(row["BitRate"].ToString() + " kbps");
+				lvTrack.SubItems.Add(row["Year"].ToString());
+				lvTrack.SubItems.Add(row["File"].ToString());
+				lvTrack.SubItems.Add(row["DateAdded"].ToString());
+				lvTrack.SubItems.Add(row["TimesPlayed"].ToString());
+				lvTrack.SubItems.Add(row["LastPlayed"].ToString());
+			}
+			MarkPlayingRow(lstVRelevantTracks);
+		}
+
+		private void lstVRelevantTracks_DoubleClick(object sender, EventArgs e)
+		{
+			itemStatisticsPlayTrack_Click(sender, e);
+		}
+
+		private void itemStatisticsPlayTrack_Click(object sender, EventArgs e)
+		{
+			if (lstVRelevantTracks.SelectedItems.Count > 0)
+			{
+				PlayTrack(lstVRelevantTracks.SelectedItems[0]);
+			}
+		}
+
+		private void ctrlStatisticsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstVRelevantTracks.SelectedItems.Count == 0;
+		}
+
 		private void itemProperties_Click(object sender, EventArgs e) { }
 		private void itemPProperties_Click(object sender, EventArgs e) { }
 		private void itemStatisticsProperties_Click(object sender, EventArgs e) { }
