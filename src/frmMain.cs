@@ -1098,11 +1098,97 @@ namespace musicPlayer
 			e.Cancel = lstVRelevantTracks.SelectedItems.Count == 0;
 		}
 
-		private void itemProperties_Click(object sender, EventArgs e) { }
-		private void itemPProperties_Click(object sender, EventArgs e) { }
-		private void itemStatisticsProperties_Click(object sender, EventArgs e) { }
-		private void itemTrackProperties_Click(object sender, EventArgs e) { }
-		private void itemViewTrackProperties_Click(object sender, EventArgs e) { }
+		/// <summary>
+		/// The file of the list's first selected row, or null.
+		/// </summary>
+		private static string GetSelectedFile(ListView list)
+		{
+			return list.SelectedItems.Count > 0 ? list.SelectedItems[0].SubItems[9].Text : null;
+		}
+
+		/// <summary>
+		/// Hands the file's tags through Storage to frmTrackProperties; after a save, writes them
+		/// into the file's library entry, refreshes the lists and, with AutoSelectSavedTrack on,
+		/// selects the track in the library tab.
+		/// </summary>
+		private void ShowTrackProperties(string sFile)
+		{
+			MusicTrack track = new MusicTrack();
+			track.setFilename(sFile);
+			MusicLibraryScan.GetTrackDetails(track);
+			if (track.getErrorFlag())
+			{
+				MessageBox.Show("Please select or play a readable track first.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+
+			Storage storage = new Storage();
+			storage.EditedFilename = sFile;
+			storage.PTitle = track.getTrackTitle();
+			storage.PArtist = track.getArtistName();
+			storage.PAlbum = track.getAlbumName();
+			storage.PGenre = track.getTrackGenre();
+			storage.PYear = track.getAlbumYear();
+			storage.PTrackNumber = track.getTrackNumber();
+			storage.bEditedTags = false;
+			using (frmTrackProperties frmProperties = new frmTrackProperties())
+			{
+				frmProperties.ShowDialog(this);
+			}
+			if (!storage.bEditedTags)
+			{
+				return;
+			}
+
+			if (MusicSearch.IsFileInLibrary(sFile))
+			{
+				EditLibrary(delegate(XmlElement xmlTrack)
+				{
+					if (xmlTrack.GetAttribute("File").Equals(sFile))
+					{
+						xmlTrack.SetAttribute("Title", storage.PTitle);
+						xmlTrack.SetAttribute("Artist", storage.PArtist);
+						xmlTrack.SetAttribute("Album", storage.PAlbum);
+						xmlTrack.SetAttribute("Genre", storage.PGenre);
+						xmlTrack.SetAttribute("Year", storage.PYear);
+						xmlTrack.SetAttribute("Number", storage.PTrackNumber);
+					}
+					return true;
+				});
+			}
+			RefreshLibraryLists();
+			lstOptions_SelectedIndexChanged(this, EventArgs.Empty);
+			if (MusicSettings.AutoSelectSavedTrack)
+			{
+				SelectLibraryTrack(sFile);
+			}
+		}
+
+		private void itemProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVTracks));
+		}
+
+		private void itemPProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVPlaylist));
+		}
+
+		private void itemStatisticsProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVRelevantTracks));
+		}
+
+		private void itemTrackProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(sPlayingFile);
+		}
+
+		private void itemViewTrackProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(sPlayingFile);
+		}
+
 		private void itemEditArtistName_Click(object sender, EventArgs e) { }
 		private void itemEditAlbumName_Click(object sender, EventArgs e) { }
 		private void itemViewSimilarTracks_Click(object sender, EventArgs e) { }

@@ -39,6 +39,14 @@ namespace MPlayer.Tests
             return files;
         }
 
+        private static TagLib.Tag ReadTags(string sFile)
+        {
+            using (TagLib.File tagFile = TagLib.File.Create(sFile))
+            {
+                return tagFile.Tag;
+            }
+        }
+
         /// <summary>
         /// The names (a..d) of the statistics view's rows, in order.
         /// </summary>
@@ -88,6 +96,62 @@ namespace MPlayer.Tests
                 Assert.Equal("ac", ShowView(main, 1));
                 Assert.Equal("badc", ShowView(main, 2));
                 Assert.Equal("bd", string.Concat(ShowView(main, 3).OrderBy(c => c)));
+            }
+        }
+
+
+        [Fact]
+        public void PropertiesSaveWritesTagsAndLibraryAndSelectsTheTrack()
+        {
+            List<string> files = MakeLibrary(new[] { "0", "0", "0", "0" }, new[] { "", "", "", "" },
+                new[] { "01/01/2020", "01/01/2020", "01/01/2020", "01/01/2020" });
+            MusicSettings.AutoSelectSavedTrack = true;
+            List<string> messages = new List<string>();
+            string sShownTitle = null;
+            Timer fill = new Timer();
+            fill.Interval = 50;
+            fill.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is frmTrackProperties)
+                    {
+                        sShownTitle = TestSupport.Get<TextBox>(form, "txtTitle").Text;
+                        TestSupport.Get<TextBox>(form, "txtTitle").Text = "New title";
+                        TestSupport.Get<TextBox>(form, "txtArtist").Text = "New band";
+                        TestSupport.Get<TextBox>(form, "txtAlbum").Text = "New album";
+                        TestSupport.Get<TextBox>(form, "txtGenre").Text = "Jazz";
+                        TestSupport.Get<TextBox>(form, "txtYear").Text = "1999";
+                        TestSupport.Get<TextBox>(form, "txtTrackNumber").Text = "7";
+                        TestSupport.Get<Button>(form, "btnSave").PerformClick();
+                    }
+                    else if (!(form is frmMain))
+                    {
+                        messages.Add(form.Text);
+                        form.Close();
+                    }
+                }
+            };
+            fill.Start();
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                TestSupport.Call(main, "itemTrackProperties_Click");
+                Assert.Single(messages);
+
+                TestSupport.Call(main, "SelectLibraryTrack", files[1]);
+                TestSupport.Call(main, "itemProperties_Click");
+                fill.Dispose();
+
+                Assert.Equal("b", sShownTitle);
+                TagLib.Tag tag = ReadTags(files[1]);
+                Assert.Equal("New title|New band|New album|Jazz|1999|7",
+                    string.Join("|", tag.Title, tag.JoinedPerformers, tag.Album, tag.JoinedGenres, tag.Year, tag.Track));
+                System.Data.DataRow row = MusicDetailsRetrieval.GetTrackDetailsAsDataTable(files[1]).Rows[0];
+                Assert.Equal("New title|New band|New album|Jazz|1999|7",
+                    string.Join("|", row["Title"], row["Artist"], row["Album"], row["Genre"], row["Year"], row["Number"]));
+                Assert.Equal("New band", TestSupport.Get<ListBox>(main, "lstArtists").SelectedItem);
+                Assert.Equal(files[1], TestSupport.Get<ListView>(main, "lstVTracks").SelectedItems[0].SubItems[9].Text);
             }
         }
     }
