@@ -1189,9 +1189,90 @@ namespace musicPlayer
 			ShowTrackProperties(sPlayingFile);
 		}
 
-		private void itemEditArtistName_Click(object sender, EventArgs e) { }
-		private void itemEditAlbumName_Click(object sender, EventArgs e) { }
-		private void itemViewSimilarTracks_Click(object sender, EventArgs e) { }
+		/// <summary>
+		/// Renames the selected artist, or with bAlbum the selected album of the selected artist:
+		/// rewrites that tag of each of its library tracks and their library entries, then reloads
+		/// the lists and selects the renamed entry.
+		/// </summary>
+		private void RenameLibraryEntry(string sNewName, bool bAlbum)
+		{
+			string sArtist = lstArtists.SelectedItem.ToString();
+			string sAlbum = bAlbum ? lstAlbums.SelectedItem.ToString() : null;
+			EditLibrary(delegate(XmlElement xmlTrack)
+			{
+				if (xmlTrack.GetAttribute("Artist").Equals(sArtist) && (sAlbum == null || xmlTrack.GetAttribute("Album").Equals(sAlbum)))
+				{
+					using (TagLib.File tagFile = TagLib.File.Create(xmlTrack.GetAttribute("File")))
+					{
+						if (bAlbum)
+						{
+							tagFile.Tag.Album = sNewName;
+						}
+						else
+						{
+							frmTrackProperties.SetArtistTag(tagFile.Tag, sNewName);
+						}
+						tagFile.Save();
+					}
+					xmlTrack.SetAttribute(bAlbum ? "Album" : "Artist", sNewName);
+				}
+				return true;
+			});
+
+			LoadLibrary();
+			lstArtists.SelectedItem = bAlbum ? sArtist : sNewName;
+			if (bAlbum)
+			{
+				lstAlbums.SelectedItem = sNewName;
+			}
+		}
+
+		private void itemEditArtistName_Click(object sender, EventArgs e)
+		{
+			string sArtist = lstArtists.SelectedItem.ToString();
+			string sNewName = Microsoft.VisualBasic.Interaction.InputBox("New name of the artist:", "M-Player", sArtist).Trim();
+			if (sNewName.Length > 0 && sNewName != sArtist)
+			{
+				RenameLibraryEntry(sNewName, false);
+			}
+		}
+
+		private void itemEditAlbumName_Click(object sender, EventArgs e)
+		{
+			string sAlbum = lstAlbums.SelectedItem.ToString();
+			string sNewName = Microsoft.VisualBasic.Interaction.InputBox("New name of the album:", "M-Player", sAlbum).Trim();
+			if (sNewName.Length > 0 && sNewName != sAlbum)
+			{
+				RenameLibraryEntry(sNewName, true);
+			}
+		}
+
+		/// <summary>
+		/// Shows in lstVTracks the library tracks whose genre is the selected album's genre.
+		/// </summary>
+		private void itemViewSimilarTracks_Click(object sender, EventArgs e)
+		{
+			DataTable dtTracks = MusicDetailsRetrieval.GetLibraryTracks();
+			string sGenre = null;
+			foreach (DataRow row in dtTracks.Rows)
+			{
+				if (sGenre == null && row["Artist"].Equals(lstArtists.SelectedItem) && row["Album"].Equals(lstAlbums.SelectedItem))
+				{
+					sGenre = row["Genre"].ToString();
+				}
+			}
+
+			lstVTracks.ListViewItemSorter = null;
+			lstVTracks.Items.Clear();
+			foreach (DataRow row in dtTracks.Rows)
+			{
+				if (row["Genre"].Equals(sGenre))
+				{
+					AddTrackRow(lstVTracks, row);
+				}
+			}
+			MarkPlayingRow(lstVTracks);
+		}
 		#endregion
 
 		#region Window, settings and services

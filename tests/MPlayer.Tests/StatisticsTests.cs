@@ -154,5 +154,48 @@ namespace MPlayer.Tests
                 Assert.Equal(files[1], TestSupport.Get<ListView>(main, "lstVTracks").SelectedItems[0].SubItems[9].Text);
             }
         }
+
+
+        [Fact]
+        public void RenamesRewriteTheScannedTagsAndSimilarTracksShareTheGenre()
+        {
+            string sMusic = TestSupport.CleanData();
+            string sA = TestSupport.MakeMp3(sMusic, "a.mp3", "a", "Band", "First");
+            string sB = TestSupport.MakeMp3(sMusic, "b.mp3", "b", "Band", "Second", "Pop");
+            string sC = TestSupport.MakeMp3(sMusic, "c.mp3", "c", "Other", "Third");
+            using (TagLib.File tagFile = TagLib.File.Create(sB))
+            {
+                tagFile.Tag.AlbumArtists = new[] { "Band" };
+                tagFile.Save();
+            }
+            TestSupport.ScanLibrary(sMusic);
+
+            using (frmMain main = TestSupport.OpenMain())
+            {
+                ListBox lstArtists = TestSupport.Get<ListBox>(main, "lstArtists");
+                ListBox lstAlbums = TestSupport.Get<ListBox>(main, "lstAlbums");
+                lstArtists.SelectedItem = "Band";
+                TestSupport.Call(main, "RenameLibraryEntry", "Group", false);
+
+                Assert.Equal(new object[] { "Group", "Other" }, lstArtists.Items.Cast<object>());
+                Assert.Equal("Group", lstArtists.SelectedItem);
+                Assert.Equal(new[] { "Group" }, ReadTags(sA).Performers);
+                Assert.Equal(new[] { "Group" }, ReadTags(sB).AlbumArtists);
+                Assert.Equal(new[] { "Band" }, ReadTags(sB).Performers);
+                Assert.Equal("Group", MusicDetailsRetrieval.GetTrackDetailsAsDataTable(sB).Rows[0]["Artist"]);
+
+                lstAlbums.SelectedItem = "First";
+                TestSupport.Call(main, "RenameLibraryEntry", "Debut", true);
+                Assert.Equal("Debut", lstAlbums.SelectedItem);
+                Assert.Equal("Debut", ReadTags(sA).Album);
+                Assert.Equal("Debut", MusicDetailsRetrieval.GetTrackDetailsAsDataTable(sA).Rows[0]["Album"]);
+                Assert.Equal("Second", MusicDetailsRetrieval.GetTrackDetailsAsDataTable(sB).Rows[0]["Album"]);
+
+                TestSupport.Call(main, "itemViewSimilarTracks_Click");
+                ListView lstTracks = TestSupport.Get<ListView>(main, "lstVTracks");
+                Assert.Equal(new[] { sA, sC }, lstTracks.Items.Cast<ListViewItem>().Select(item => item.SubItems[9].Text).OrderBy(f => f));
+            }
+        }
+
     }
 }
