@@ -1427,18 +1427,264 @@ namespace musicPlayer
 		#endregion
 
 		#region Statistics and track details
-		private void lstOptions_SelectedIndexChanged(object sender, EventArgs e) { }
-		private void lstVRelevantTracks_DoubleClick(object sender, EventArgs e) { }
-		private void itemStatisticsPlayTrack_Click(object sender, EventArgs e) { }
-		private void ctrlStatisticsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e) { }
-		private void itemProperties_Click(object sender, EventArgs e) { }
-		private void itemPProperties_Click(object sender, EventArgs e) { }
-		private void itemStatisticsProperties_Click(object sender, EventArgs e) { }
-		private void itemTrackProperties_Click(object sender, EventArgs e) { }
-		private void itemViewTrackProperties_Click(object sender, EventArgs e) { }
-		private void itemEditArtistName_Click(object sender, EventArgs e) { }
-		private void itemEditAlbumName_Click(object sender, EventArgs e) { }
-		private void itemViewSimilarTracks_Click(object sender, EventArgs e) { }
+		/// <summary>
+		/// A library track's sort key in a statistics view (lstOptions index): its play count for
+		/// Most played and Never played, the ticks of its LastPlayed or DateAdded (dd/MM/yyyy, as
+		/// MusicLibraryScan.AddFiles writes them; 0 when empty) for Recently played and added.
+		/// </summary>
+		private static long GetStatisticsKey(DataRow row, int iView)
+		{
+			if (iView == 1 || iView == 2)
+			{
+				DateTime date;
+				DateTime.TryParseExact(row[iView == 1 ? "LastPlayed" : "DateAdded"].ToString(), "dd/MM/yyyy",
+					System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
+				return date.Ticks;
+			}
+			int iTimesPlayed;
+			int.TryParse(row["TimesPlayed"].ToString(), out iTimesPlayed);
+			return iTimesPlayed;
+		}
+
+		/// <summary>
+		/// Fills lstVRelevantTracks with the chosen view's library tracks, largest key first
+		/// (tracks of equal key keep the library's order).
+		/// </summary>
+		private void lstOptions_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int iView = lstOptions.SelectedIndex;
+			List<DataRow> rows = new List<DataRow>();
+			List<long> keys = new List<long>();
+			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			{
+				long lKey = GetStatisticsKey(row, iView);
+				// Recently added takes every track, Never played those without a play count, the
+				// other two those with a play count or date.
+				if (iView == 2 || (iView >= 0 && (lKey == 0) == (iView == 3)))
+				{
+					int i = keys.Count;
+					while (i > 0 && keys[i - 1] < lKey)
+					{
+						i--;
+					}
+					keys.Insert(i, lKey);
+					rows.Insert(i, row);
+				}
+			}
+
+			lstVRelevantTracks.Items.Clear();
+			foreach (DataRow row in rows)
+			{
+				ListViewItem lvTrack = lstVRelevantTracks.Items.Add(row["Number"].ToString());
+				lvTrack.SubItems.Add(""); //Now Playing pointer
+				lvTrack.SubItems.Add(row["Title"].ToString());
+				lvTrack.SubItems.Add(row["Artist"].ToString());
+				lvTrack.SubItems.Add(row["Album"].ToString());
+				lvTrack.SubItems.Add(row["Genre"].ToString());
+				lvTrack.SubItems.Add(row["Duration"].ToString());
+				lvTrack.SubItems.Add(row["BitRate"].ToString() + " kbps");
+				lvTrack.SubItems.Add(row["Year"].ToString());
+				lvTrack.SubItems.Add(row["File"].ToString());
+				lvTrack.SubItems.Add(row["DateAdded"].ToString());
+				lvTrack.SubItems.Add(row["TimesPlayed"].ToString());
+				lvTrack.SubItems.Add(row["LastPlayed"].ToString());
+			}
+			MarkPlayingRow(lstVRelevantTracks);
+		}
+
+		private void lstVRelevantTracks_DoubleClick(object sender, EventArgs e)
+		{
+			itemStatisticsPlayTrack_Click(sender, e);
+		}
+
+		private void itemStatisticsPlayTrack_Click(object sender, EventArgs e)
+		{
+			if (lstVRelevantTracks.SelectedItems.Count > 0)
+			{
+				PlayTrack(lstVRelevantTracks.SelectedItems[0]);
+			}
+		}
+
+		private void ctrlStatisticsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = lstVRelevantTracks.SelectedItems.Count == 0;
+		}
+
+		/// <summary>
+		/// The file of the list's first selected row, or null.
+		/// </summary>
+		private static string GetSelectedFile(ListView list)
+		{
+			return list.SelectedItems.Count > 0 ? list.SelectedItems[0].SubItems[9].Text : null;
+		}
+
+		/// <summary>
+		/// Hands the file's tags through Storage to frmTrackProperties; after a save, writes them
+		/// into the file's library entry, refreshes the lists and, with AutoSelectSavedTrack on,
+		/// selects the track in the library tab.
+		/// </summary>
+		private void ShowTrackProperties(string sFile)
+		{
+			MusicTrack track = new MusicTrack();
+			track.setFilename(sFile);
+			MusicLibraryScan.GetTrackDetails(track);
+			if (track.getErrorFlag())
+			{
+				MessageBox.Show("Please select or play a readable track first.", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+
+			Storage storage = new Storage();
+			storage.EditedFilename = sFile;
+			storage.PTitle = track.getTrackTitle();
+			storage.PArtist = track.getArtistName();
+			storage.PAlbum = track.getAlbumName();
+			storage.PGenre = track.getTrackGenre();
+			storage.PYear = track.getAlbumYear();
+			storage.PTrackNumber = track.getTrackNumber();
+			storage.bEditedTags = false;
+			using (frmTrackProperties frmProperties = new frmTrackProperties())
+			{
+				frmProperties.ShowDialog(this);
+			}
+			if (!storage.bEditedTags)
+			{
+				return;
+			}
+
+			if (MusicSearch.IsFileInLibrary(sFile))
+			{
+				EditLibrary(delegate(XmlElement xmlTrack)
+				{
+					if (xmlTrack.GetAttribute("File").Equals(sFile))
+					{
+						xmlTrack.SetAttribute("Title", storage.PTitle);
+						xmlTrack.SetAttribute("Artist", storage.PArtist);
+						xmlTrack.SetAttribute("Album", storage.PAlbum);
+						xmlTrack.SetAttribute("Genre", storage.PGenre);
+						xmlTrack.SetAttribute("Year", storage.PYear);
+						xmlTrack.SetAttribute("Number", storage.PTrackNumber);
+					}
+					return true;
+				});
+			}
+			RefreshLibraryLists();
+			lstOptions_SelectedIndexChanged(this, EventArgs.Empty);
+			if (MusicSettings.AutoSelectSavedTrack)
+			{
+				SelectLibraryTrack(sFile);
+			}
+		}
+
+		private void itemProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVTracks));
+		}
+
+		private void itemPProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVPlaylist));
+		}
+
+		private void itemStatisticsProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(GetSelectedFile(lstVRelevantTracks));
+		}
+
+		private void itemTrackProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(sPlayingFile);
+		}
+
+		private void itemViewTrackProperties_Click(object sender, EventArgs e)
+		{
+			ShowTrackProperties(sPlayingFile);
+		}
+
+		/// <summary>
+		/// Renames the selected artist, or with bAlbum the selected album of the selected artist:
+		/// rewrites that tag of each of its library tracks and their library entries, then reloads
+		/// the lists and selects the renamed entry.
+		/// </summary>
+		private void RenameLibraryEntry(string sNewName, bool bAlbum)
+		{
+			string sArtist = lstArtists.SelectedItem.ToString();
+			string sAlbum = bAlbum ? lstAlbums.SelectedItem.ToString() : null;
+			EditLibrary(delegate(XmlElement xmlTrack)
+			{
+				if (xmlTrack.GetAttribute("Artist").Equals(sArtist) && (sAlbum == null || xmlTrack.GetAttribute("Album").Equals(sAlbum)))
+				{
+					using (TagLib.File tagFile = TagLib.File.Create(xmlTrack.GetAttribute("File")))
+					{
+						if (bAlbum)
+						{
+							tagFile.Tag.Album = sNewName;
+						}
+						else
+						{
+							frmTrackProperties.SetArtistTag(tagFile.Tag, sNewName);
+						}
+						tagFile.Save();
+					}
+					xmlTrack.SetAttribute(bAlbum ? "Album" : "Artist", sNewName);
+				}
+				return true;
+			});
+
+			LoadLibrary();
+			lstArtists.SelectedItem = bAlbum ? sArtist : sNewName;
+			if (bAlbum)
+			{
+				lstAlbums.SelectedItem = sNewName;
+			}
+		}
+
+		private void itemEditArtistName_Click(object sender, EventArgs e)
+		{
+			string sArtist = lstArtists.SelectedItem.ToString();
+			string sNewName = Microsoft.VisualBasic.Interaction.InputBox("New name of the artist:", "M-Player", sArtist).Trim();
+			if (sNewName.Length > 0 && sNewName != sArtist)
+			{
+				RenameLibraryEntry(sNewName, false);
+			}
+		}
+
+		private void itemEditAlbumName_Click(object sender, EventArgs e)
+		{
+			string sAlbum = lstAlbums.SelectedItem.ToString();
+			string sNewName = Microsoft.VisualBasic.Interaction.InputBox("New name of the album:", "M-Player", sAlbum).Trim();
+			if (sNewName.Length > 0 && sNewName != sAlbum)
+			{
+				RenameLibraryEntry(sNewName, true);
+			}
+		}
+
+		/// <summary>
+		/// Shows in lstVTracks the library tracks whose genre is the selected album's genre.
+		/// </summary>
+		private void itemViewSimilarTracks_Click(object sender, EventArgs e)
+		{
+			DataTable dtTracks = MusicDetailsRetrieval.GetLibraryTracks();
+			string sGenre = null;
+			foreach (DataRow row in dtTracks.Rows)
+			{
+				if (sGenre == null && row["Artist"].Equals(lstArtists.SelectedItem) && row["Album"].Equals(lstAlbums.SelectedItem))
+				{
+					sGenre = row["Genre"].ToString();
+				}
+			}
+
+			lstVTracks.ListViewItemSorter = null;
+			lstVTracks.Items.Clear();
+			foreach (DataRow row in dtTracks.Rows)
+			{
+				if (row["Genre"].Equals(sGenre))
+				{
+					AddTrackRow(lstVTracks, row);
+				}
+			}
+			MarkPlayingRow(lstVTracks);
+		}
 		#endregion
 
 		#region Window, settings and services
