@@ -22,9 +22,8 @@ namespace musicPlayer
         /// <param name="GroupBox">Playlist group box control from winforms</param>
         public static void AddFileToPlaylist(string sFilename, ListView PlayList, GroupBox GroupBox)
         {
-            // PlaylistStopLoading is cleared by Reload and Open while they load and set again
-            // afterwards; while it is set, a single add still goes through only if a load is not
-            // running.
+            // Adds only while PlaylistStopLoading is clear: Reload and Open clear it while they
+            // load and set it again afterwards, so a handler that adds files clears it first.
             if (!MusicSettings.PlaylistStopLoading)
             {
                     if (File.Exists(sFilename))

@@ -105,6 +105,10 @@ namespace musicPlayer
 				itemSkypeMusic.Checked = true;
 				itemSkypeMusic_Click(itemSkypeMusic, EventArgs.Empty);
 			}
+			if (settings.ContainsKey("AutoPlaylistPath") && settings["AutoPlaylistPath"] != "No")
+			{
+				OpenPlaylistFile(settings["AutoPlaylistPath"]);
+			}
 			if (settings.ContainsKey("AutoHide") && settings["AutoHide"] == "Yes")
 			{
 				BeginInvoke(new UpdateHandler(HideToTray));

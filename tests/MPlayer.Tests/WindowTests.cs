@@ -44,9 +44,11 @@ namespace MPlayer.Tests
         /// Saves settings through frmSettings' own Save; a main window must be open to close its
         /// message.
         /// </summary>
-        private static void SaveSettings()
+        private static void SaveSettings(string sPlaylist)
         {
             frmSettings settings = new frmSettings();
+            TestSupport.Get<CheckBox>(settings, "chkPlaylistStartUp").Checked = true;
+            TestSupport.Get<TextBox>(settings, "txtPlaylistLocation").Text = sPlaylist;
             TestSupport.Get<CheckBox>(settings, "chkStartWLMMusic").Checked = true;
             TestSupport.Get<CheckBox>(settings, "chkStartSkypeMusic").Checked = true;
             TestSupport.Get<CheckBox>(settings, "chkHideMPlayer").Checked = true;
@@ -56,12 +58,15 @@ namespace MPlayer.Tests
         [Fact]
         public void StartAppliesTheSavedSettings()
         {
-            TestSupport.CleanData();
+            string sMusic = TestSupport.CleanData();
             Directory.Delete(MusicSettings.GetApplicationDataLocation().Replace('\\', '/'));
+            string sPlaylist = Path.Combine(sMusic, "start.xml");
+            File.WriteAllText(sPlaylist, "<Playlists><Playlist><Track><TrackFile>" +
+                TestSupport.MakeMp3(sMusic, "1.mp3", "One", "Band", "First") + "</TrackFile></Track></Playlist></Playlists>");
             using (TestSupport.OpenMain(new List<string>()))
             {
                 Assert.True(Directory.Exists(MusicSettings.GetPlaylistLocation().Replace('\\', '/')));
-                SaveSettings();
+                SaveSettings(sPlaylist);
             }
 
             using (frmMain main = TestSupport.OpenMain())
@@ -71,6 +76,7 @@ namespace MPlayer.Tests
                 Assert.True(MusicSettings.WLMPluginStatus && MusicSettings.SkypePluginStatus);
                 Assert.False(MusicSettings.AutoNavigateLinks);
                 Assert.False(MusicSettings.AutoSelectSavedTrack);
+                Assert.Single(TestSupport.Get<ListView>(main, "lstVPlaylist").Items);
                 Assert.True(TestSupport.WaitFor(() => !main.Visible, 2000));
                 Assert.True(TestSupport.Get<NotifyIcon>(main, "ctrlIcon").Visible);
             }
