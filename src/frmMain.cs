@@ -609,7 +609,8 @@ namespace musicPlayer
 		}
 
 		/// <summary>
-		/// Puts the now playing mark on the list's row of the playing file.
+		/// Puts the now playing mark on the list's row of the playing file; in the list the track
+		/// was played from, that row becomes the one next and previous move from.
 		/// </summary>
 		private void MarkPlayingRow(ListView list)
 		{
@@ -617,6 +618,10 @@ namespace musicPlayer
 			if (lvItem != null)
 			{
 				lvItem.SubItems[1].Text = ">";
+				if (list == lvPlayingList)
+				{
+					lvPlayingItem = lvItem;
+				}
 			}
 		}
 

@@ -126,6 +126,26 @@ namespace MPlayer.Tests
         }
 
         [Fact]
+        public void NextFollowsThePlayingRowAfterTheTrackListIsFilledAgain()
+        {
+            TestSupport.ScanLibrary(sMusic);
+            using (frmMain main = TestSupport.OpenMain())
+            {
+                ListBox lstAlbums = TestSupport.Get<ListBox>(main, "lstAlbums");
+                ListView lstVTracks = TestSupport.Get<ListView>(main, "lstVTracks");
+                TestSupport.Get<ListBox>(main, "lstArtists").SelectedItem = "Band";
+                lstAlbums.SelectedItem = "First";
+                TestSupport.Call(main, "lstAlbums_DoubleClick");
+
+                lstAlbums.SelectedItem = null;
+                lstAlbums.SelectedItem = "First";
+                Assert.Equal(">", lstVTracks.Items[0].SubItems[1].Text);
+                TestSupport.Call(main, "btnNext_Click");
+                Assert.Equal(lstVTracks.Items[1].SubItems[2].Text + " - Band", Playing(main));
+            }
+        }
+
+        [Fact]
         public void SeekAndVolumeMoveThePlayer()
         {
             using (frmMain main = OpenWithPlaylist())
