@@ -29,9 +29,9 @@ namespace MPlayer.Tests
         /// <summary>
         /// A main window showing its playlist tab with the three files.
         /// </summary>
-        private frmMain OpenWithPlaylist()
+        private frmMain OpenWithPlaylist(System.Collections.Generic.List<string> windows = null)
         {
-            frmMain main = TestSupport.OpenMain();
+            frmMain main = TestSupport.OpenMain(windows);
             ListView lstVPlaylist = TestSupport.Get<ListView>(main, "lstVPlaylist");
             MusicSettings.PlaylistStopLoading = false;
             foreach (string sFile in files)
@@ -228,13 +228,16 @@ namespace MPlayer.Tests
         [Fact]
         public void AlbumArtShowsAHandAndOpensFullSize()
         {
-            using (frmMain main = OpenWithPlaylist())
+            System.Collections.Generic.List<string> windows = new System.Collections.Generic.List<string>();
+            using (frmMain main = OpenWithPlaylist(windows))
             {
                 PictureBox ctrlAlbumArt = TestSupport.Get<PictureBox>(main, "ctrlAlbumArt");
                 TestSupport.Call(main, "btnPlay_Click");
                 TestSupport.Call(main, "ctrlAlbumArt_MouseEnter");
                 Assert.Equal(Cursors.Hand, ctrlAlbumArt.Cursor);
                 Assert.Equal(new System.Drawing.Size(40, 30), ctrlAlbumArt.Image.Size);
+                TestSupport.Call(main, "ctrlAlbumArt_DoubleClick");
+                Assert.Equal(new[] { "One - Band: " }, windows.ToArray());
                 TestSupport.Call(main, "ctrlAlbumArt_MouseLeave");
                 Assert.Equal(Cursors.Default, ctrlAlbumArt.Cursor);
 
