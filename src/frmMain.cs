@@ -195,11 +195,11 @@ namespace musicPlayer
 		/// <summary>
 		/// Shows the library tracks whose artist (and album, when given) match in lstVTracks.
 		/// </summary>
-		private void ShowLibraryTracks(string sArtist, string sAlbum)
+		private void ShowLibraryTracks(DataTable dtTracks, string sArtist, string sAlbum)
 		{
 			lstVTracks.ListViewItemSorter = null;
 			lstVTracks.Items.Clear();
-			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			foreach (DataRow row in dtTracks.Rows)
 			{
 				if (row["Artist"].Equals(sArtist) && (sAlbum == null || row["Album"].Equals(sAlbum)))
 				{
@@ -335,8 +335,9 @@ namespace musicPlayer
 				return;
 			}
 			string sArtist = lstArtists.SelectedItem.ToString();
+			DataTable dtTracks = MusicDetailsRetrieval.GetLibraryTracks();
 			List<string> albums = new List<string>();
-			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			foreach (DataRow row in dtTracks.Rows)
 			{
 				if (row["Artist"].Equals(sArtist) && !albums.Contains(row["Album"].ToString()))
 				{
@@ -349,7 +350,7 @@ namespace musicPlayer
 
 			MusicSettings.ArtistSelected = true;
 			MusicSettings.AlbumSelected = false;
-			ShowLibraryTracks(sArtist, null);
+			ShowLibraryTracks(dtTracks, sArtist, null);
 		}
 
 		private void lstAlbums_SelectedIndexChanged(object sender, EventArgs e)
@@ -359,7 +360,7 @@ namespace musicPlayer
 				return;
 			}
 			MusicSettings.AlbumSelected = true;
-			ShowLibraryTracks(lstArtists.SelectedItem.ToString(), lstAlbums.SelectedItem.ToString());
+			ShowLibraryTracks(MusicDetailsRetrieval.GetLibraryTracks(), lstArtists.SelectedItem.ToString(), lstAlbums.SelectedItem.ToString());
 		}
 
 		private void lstArtists_DoubleClick(object sender, EventArgs e)
