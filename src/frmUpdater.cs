@@ -212,6 +212,7 @@ namespace musicPlayer
                 Stream UpdateStream = updateWClient.OpenRead("http://updates.example/MPlayerUI.xml");
                 StreamReader UpdateStreamReader = new StreamReader(UpdateStream);
                 string UpdateFile = UpdateStreamReader.ReadToEnd();
+                UpdateStreamReader.Close();
 
                 //Write the contents of the downloaded XML file to the local location
                 File.WriteAllText(sXMLFile, UpdateFile.ToString());

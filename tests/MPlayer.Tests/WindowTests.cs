@@ -165,7 +165,7 @@ namespace MPlayer.Tests
         }
 
         [Fact]
-        public void UpdaterFindsTheNewerVersionAndDownloadsTheSetup()
+        public void UpdaterChecksTwiceThenDownloadsTheWholeSetup()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -179,6 +179,7 @@ namespace MPlayer.Tests
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + iPort);
                     frmUpdater updater = new frmUpdater();
                     System.Threading.Thread.Sleep(500);
+                    TestSupport.Call(updater, "btnCheck_Click");
                     TestSupport.Call(updater, "btnCheck_Click");
 
                     Assert.Equal("1.10", TestSupport.Get<Label>(updater, "lblUpdateVersion").Text);
