@@ -342,7 +342,7 @@ namespace musicPlayer
             // The file is checked again because it may have moved since the form loaded.
             // Explorer's /select opens the folder with the file highlighted.
             if(File.Exists(txtLibraryLocation.Text))
-                Process.Start("explorer.exe", "/select, " + txtLibraryLocation.Text);
+                Process.Start("explorer.exe", "/select,\"" + txtLibraryLocation.Text + "\"");
         }
         #endregion
     }
