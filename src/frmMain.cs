@@ -631,11 +631,11 @@ namespace musicPlayer
 		/// </summary>
 		private ListView CurrentList()
 		{
-			if (ctrlTab.SelectedTab == tabPlaylist)
+			if (MusicSettings.PlaylistSelected)
 			{
 				return lstVPlaylist;
 			}
-			if (ctrlTab.SelectedTab == tabStatistics)
+			if (MusicSettings.StatisticsSelected)
 			{
 				return lstVRelevantTracks;
 			}

@@ -213,6 +213,64 @@ namespace MPlayer.Tests
         }
 
         [Fact]
+        public void ShuffleTurnedOnWhileStoppedPlaysEachTrackOnceFromPlay()
+        {
+            using (frmMain main = OpenWithPlaylist())
+            {
+                ListView lstVPlaylist = TestSupport.Get<ListView>(main, "lstVPlaylist");
+                lstVPlaylist.Items[2].Selected = true;
+                TestSupport.Call(main, "btnPlay_Click");
+                TestSupport.Call(main, "btnStop_Click");
+                lstVPlaylist.Items[2].Selected = false;
+                lstVPlaylist.Items[1].Selected = true;
+                TestSupport.Get<ToolStripMenuItem>(main, "itemShuffle").Checked = true;
+                TestSupport.Call(main, "itemShuffle_Click");
+
+                TestSupport.Call(main, "btnPlay_Click");
+                System.Collections.Generic.List<string> played = new System.Collections.Generic.List<string>();
+                while (Player(main).playState != WMPLib.WMPPlayState.wmppsStopped && played.Count < 4)
+                {
+                    played.Add(Playing(main));
+                    TestSupport.Call(main, "btnNext_Click");
+                }
+                Assert.Equal("Two - Band", played[0]);
+                Assert.Equal(new[] { "One - Band", "Three - Band", "Two - Band" }, played.ToArray().OrderBy());
+            }
+        }
+
+        [Fact]
+        public void ShuffleStopsPastItsEndAndAnEmptyShuffleListPlaysInOrder()
+        {
+            TestSupport.ScanLibrary(sMusic);
+            using (frmMain main = TestSupport.OpenMain())
+            {
+                TestSupport.Get<ListBox>(main, "lstArtists").SelectedItem = "Band";
+                ListView lstVTracks = TestSupport.Get<ListView>(main, "lstVTracks");
+                TestSupport.Get<ToolStripMenuItem>(main, "itemShuffle").Checked = true;
+                TestSupport.Call(main, "itemShuffle_Click");
+                lstVTracks.Items[0].Selected = true;
+                TestSupport.Call(main, "lstVTracks_DoubleClick");
+                TestSupport.Call(main, "btnNext_Click");
+                Assert.Equal(lstVTracks.Items[1].SubItems[2].Text + " - Band", Playing(main));
+
+                TestSupport.Get<ToolStripMenuItem>(main, "itemShuffleAllLibraryTracks").Checked = true;
+                TestSupport.Call(main, "itemShuffleAllLibraryTracks_Click");
+                for (int i = 0; i < 4; i++)
+                {
+                    TestSupport.Call(main, "btnNext_Click");
+                }
+                Assert.Equal(WMPLib.WMPPlayState.wmppsStopped, Player(main).playState);
+
+                TestSupport.Call(main, "lstVTracks_DoubleClick");
+                TestSupport.Call(main, "btnNext_Click");
+                TestSupport.Call(main, "btnNext_Click");
+                Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, Player(main).playState);
+                TestSupport.Call(main, "btnNext_Click");
+                Assert.Equal(WMPLib.WMPPlayState.wmppsStopped, Player(main).playState);
+            }
+        }
+
+        [Fact]
         public void ShuffleAllLibraryTracksListsEveryLibraryFile()
         {
             TestSupport.ScanLibrary(sMusic);

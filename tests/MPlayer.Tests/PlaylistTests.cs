@@ -248,6 +248,21 @@ namespace MPlayer.Tests
         }
 
         [Fact]
+        public void AddToLibraryWithoutALibraryAsksForTheGenerator()
+        {
+            string sMusic = TestSupport.CleanData();
+            List<string> messages = new List<string>();
+            using (frmMain main = Open(messages))
+            {
+                Drop(main, TestSupport.MakeMp3(sMusic, "a.mp3", "Alpha", "Crew", "First"));
+                TestSupport.Call(main, "itemPSelectAllTracks_Click");
+                TestSupport.Call(main, "itemPAddToLibrary_Click");
+                Assert.Contains("There is no library yet. Please run the library generator first.", messages.Last());
+                Assert.False(File.Exists(MusicSettings.GetLibraryFile().Replace('\\', '/')));
+            }
+        }
+
+        [Fact]
         public void AddToLibraryWritesEachNewFileOnceAndRefreshesTheArtists()
         {
             string sMusic = TestSupport.CleanData();
