@@ -1416,6 +1416,12 @@ namespace musicPlayer
 		/// </summary>
 		private void itemPAddToLibrary_Click(object sender, EventArgs e)
 		{
+			if (!File.Exists(MusicSettings.GetLibraryFile()))
+			{
+				MessageBox.Show("There is no library yet. Please run the library generator first.", "M-Player",
+					MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			List<string> files = new List<string>();
 			foreach (ListViewItem lvItem in lstVPlaylist.SelectedItems)
 			{
