@@ -33,6 +33,11 @@ namespace musicPlayer
 		private ListView lvPlayingList;
 
 		/// <summary>
+		/// Set once the shuffle list has run out, until it is built again or moved back.
+		/// </summary>
+		private bool bShuffleEnded;
+
+		/// <summary>
 		/// True while the scan on the background thread was started by the library generator.
 		/// </summary>
 		private bool bGeneratorScan;
@@ -642,9 +647,17 @@ namespace musicPlayer
 			return lstVTracks;
 		}
 
+		/// <summary>
+		/// Plays a row; while shuffling, the shuffle list begins again with its track.
+		/// </summary>
 		private void PlayTrack(ListViewItem lvItem)
 		{
-			PlayFile(lvItem.SubItems[9].Text, lvItem);
+			sPlayingFile = lvItem.SubItems[9].Text;
+			if (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag)
+			{
+				BuildShuffleList(ShuffleFiles(MusicSettings.ShuffleAllLibraryTracksFlag));
+			}
+			PlayFile(sPlayingFile, lvItem);
 		}
 
 		/// <summary>
@@ -810,7 +823,7 @@ namespace musicPlayer
 		/// <summary>
 		/// Plays the track after the playing one: MusicShuffle's next while shuffling, else the
 		/// next row of the list it came from; at the end of a track under Repeat, the same track.
-		/// After the last track playback stops.
+		/// After the last track playback stops. An empty shuffle list plays as without shuffle.
 		/// </summary>
 		private void PlayNextTrack(bool bTrackEnded)
 		{
@@ -823,9 +836,11 @@ namespace musicPlayer
 				PlayFile(sPlayingFile, lvPlayingItem);
 				return;
 			}
-			if (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag)
+			if ((MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag) && !MusicShuffle.ClearedState)
 			{
-				string sFile = MusicShuffle.GetNextTrackFile();
+				// Past the end of the list MusicShuffle is not asked again: it would read past it.
+				string sFile = bShuffleEnded ? null : MusicShuffle.GetNextTrackFile();
+				bShuffleEnded = sFile == null;
 				if (sFile == null)
 				{
 					StopPlayback();
@@ -852,8 +867,9 @@ namespace musicPlayer
 			{
 				return;
 			}
-			if (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag)
+			if ((MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag) && !MusicShuffle.ClearedState)
 			{
+				bShuffleEnded = false;
 				string sFile = MusicShuffle.GetPreviousTrackFile();
 				PlayFile(sFile, FindRow(lvPlayingList, sFile));
 				return;
@@ -999,17 +1015,18 @@ namespace musicPlayer
 		}
 
 		/// <summary>
-		/// Builds MusicShuffle's list: the playing (or first) file first, then the others,
-		/// randomised.
+		/// Builds MusicShuffle's list: the last played (or first) file first, then the others,
+		/// randomised. No files leave the list empty.
 		/// </summary>
 		private void BuildShuffleList(List<string> files)
 		{
 			MusicShuffle.ClearShuffleList();
+			bShuffleEnded = false;
 			if (files.Count == 0)
 			{
 				return;
 			}
-			string sFirst = files.Contains(sPlayingFile) ? sPlayingFile : files[0];
+			string sFirst = sPlayingFile ?? files[0];
 			MusicShuffle.AddFirstTrackToShuffleList(sFirst);
 			foreach (string sFile in files)
 			{
@@ -1021,17 +1038,35 @@ namespace musicPlayer
 			MusicShuffle.RandomiseList();
 		}
 
+		/// <summary>
+		/// The files to shuffle: every library track, or the playlist's.
+		/// </summary>
+		private List<string> ShuffleFiles(bool bLibrary)
+		{
+			List<string> files = new List<string>();
+			if (bLibrary)
+			{
+				foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+				{
+					files.Add(row["File"].ToString());
+				}
+			}
+			else
+			{
+				foreach (ListViewItem lvItem in lstVPlaylist.Items)
+				{
+					files.Add(lvItem.SubItems[9].Text);
+				}
+			}
+			return files;
+		}
+
 		private void itemShuffle_Click(object sender, EventArgs e)
 		{
 			MusicSettings.ShuffleFlag = itemShuffle.Checked;
 			if (itemShuffle.Checked)
 			{
-				List<string> files = new List<string>();
-				foreach (ListViewItem lvItem in lstVPlaylist.Items)
-				{
-					files.Add(lvItem.SubItems[9].Text);
-				}
-				BuildShuffleList(files);
+				BuildShuffleList(ShuffleFiles(false));
 			}
 			else
 			{
@@ -1044,12 +1079,7 @@ namespace musicPlayer
 			MusicSettings.ShuffleAllLibraryTracksFlag = itemShuffleAllLibraryTracks.Checked;
 			if (itemShuffleAllLibraryTracks.Checked)
 			{
-				List<string> files = new List<string>();
-				foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
-				{
-					files.Add(row["File"].ToString());
-				}
-				BuildShuffleList(files);
+				BuildShuffleList(ShuffleFiles(true));
 			}
 			else
 			{
