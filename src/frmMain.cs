@@ -317,12 +317,17 @@ namespace musicPlayer
 			StartLibraryScan(true);
 		}
 
+		private static void ShowNoLibraryMessage()
+		{
+			MessageBox.Show("There is no library yet. Please run the library generator first.", "M-Player",
+				MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
 		private void itemScanNewFiles_Click(object sender, EventArgs e)
 		{
 			if (!File.Exists(MusicSettings.GetLibraryFile()) || String.IsNullOrEmpty(MusicSettings.sMusicStorageFolder))
 			{
-				MessageBox.Show("There is no library yet. Please run the library generator first.", "M-Player",
-					MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				ShowNoLibraryMessage();
 				return;
 			}
 			StartLibraryScan(false);
@@ -1448,8 +1453,7 @@ namespace musicPlayer
 		{
 			if (!File.Exists(MusicSettings.GetLibraryFile()))
 			{
-				MessageBox.Show("There is no library yet. Please run the library generator first.", "M-Player",
-					MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				ShowNoLibraryMessage();
 				return;
 			}
 			List<string> files = new List<string>();
