@@ -826,6 +826,14 @@ namespace musicPlayer
 		}
 
 		/// <summary>
+		/// True while Shuffle or Shuffle all library tracks is on and its list holds tracks.
+		/// </summary>
+		private static bool Shuffling()
+		{
+			return (MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag) && !MusicShuffle.ClearedState;
+		}
+
+		/// <summary>
 		/// Plays the track after the playing one: MusicShuffle's next while shuffling, else the
 		/// next row of the list it came from; at the end of a track under Repeat, the same track.
 		/// After the last track playback stops. An empty shuffle list plays as without shuffle.
@@ -841,7 +849,7 @@ namespace musicPlayer
 				PlayFile(sPlayingFile, lvPlayingItem);
 				return;
 			}
-			if ((MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag) && !MusicShuffle.ClearedState)
+			if (Shuffling())
 			{
 				// Past the end of the list MusicShuffle is not asked again: it would read past it.
 				string sFile = bShuffleEnded ? null : MusicShuffle.GetNextTrackFile();
@@ -872,7 +880,7 @@ namespace musicPlayer
 			{
 				return;
 			}
-			if ((MusicSettings.ShuffleFlag || MusicSettings.ShuffleAllLibraryTracksFlag) && !MusicShuffle.ClearedState)
+			if (Shuffling())
 			{
 				bShuffleEnded = false;
 				string sFile = MusicShuffle.GetPreviousTrackFile();
