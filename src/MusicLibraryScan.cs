@@ -265,7 +265,8 @@ namespace musicPlayer
             string sSearchQuery;
             XmlNode xmlTrack;
 
-            foreach (DataRow row in removedFilesDT.Rows)
+            // Select() gives a copy of the rows, so the catch can remove a row from the table.
+            foreach (DataRow row in removedFilesDT.Select())
             {
                 try
                 {
@@ -282,7 +283,7 @@ namespace musicPlayer
                 {
                     removedFilesDT.Rows.Remove(row);
                 }
-            }//foreach (DataRow row in removedFilesDT.Rows)
+            }//foreach (DataRow row in removedFilesDT.Select())
         }
         private static void AddFiles()
         {
@@ -425,15 +426,20 @@ namespace musicPlayer
 				xmlLibrary.Save(sTempLibraryFile);
 				
 				bool bScanSuccess = false;
-				// Retries until the replace and the read-copy both succeed. If an error keeps
-				// recurring, the loop never ends.
+				bool bReplaced = false;
+				// Retries every 10 ms until the replace and the read-copy both succeed. If an error
+				// keeps recurring, the loop never ends.
 				do
 				{
 					try
 					{
 						// Swaps the updated temporary file in for the main library. The read copy
-						// is then rebuilt from the result.
-						File.Replace(sTempLibraryFile, MusicSettings.GetLibraryFile(), null);
+						// is then rebuilt from the result. A retry after the swap skips it.
+						if (!bReplaced)
+						{
+							File.Replace(sTempLibraryFile, MusicSettings.GetLibraryFile(), null);
+							bReplaced = true;
+						}
 						File.Delete(MusicSettings.GetLibraryReadFile());
 						File.Copy(MusicSettings.GetLibraryFile(), MusicSettings.GetLibraryReadFile(), true);
 						
@@ -441,6 +447,7 @@ namespace musicPlayer
 					}
 					catch (Exception ex)
 					{
+						Thread.Sleep(10);
 						continue;
 					}
 					bScanSuccess = true;

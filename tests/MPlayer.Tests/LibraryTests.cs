@@ -51,8 +51,10 @@ namespace MPlayer.Tests
         public void ScanNewFilesReportsAddedAndRemovedFiles()
         {
             string sMusic = MakeMusicFolder();
+            string sQuoted = TestSupport.MakeMp3(sMusic, "Say \"Hi\".mp3", "Hi", "Quote", "Q");
             TestSupport.ScanLibrary(sMusic);
             File.Delete(Path.Combine(sMusic, "2.mp3"));
+            File.Delete(sQuoted);
             TestSupport.MakeMp3(sMusic, "4.mp3", "Four", "Newcomer", "Fourth");
 
             List<string> messages = new List<string>();
