@@ -60,10 +60,11 @@ namespace musicPlayer
             string file;
             iCurrentTrackNumber++;
 
-            // Reaching Count means one past the end; the index stays there, so a later previous
-            // call returns the last row.
-            if (iCurrentTrackNumber == dtShuffleTracks.Rows.Count)
+            // Reaching Count, or passing it after tracks were removed, means past the end; the
+            // index is held at Count, so a later previous call returns the last row.
+            if (iCurrentTrackNumber >= dtShuffleTracks.Rows.Count)
             {
+                iCurrentTrackNumber = dtShuffleTracks.Rows.Count;
                 return null; //End of the shuffle list
             }
             else
@@ -75,17 +76,21 @@ namespace musicPlayer
         }
 
         /// <summary>
-        /// Moves back one track and returns its file; the index is clamped at 0, so at the start it
-        /// keeps returning the first track.
+        /// Moves back one track and returns its file; the index is clamped to the rows, so at the
+        /// start it keeps returning the first track. An empty list returns null.
         /// </summary>
         public static string GetPreviousTrackFile()
         {
             string file;
-            iCurrentTrackNumber--;
+            iCurrentTrackNumber = Math.Min(iCurrentTrackNumber - 1, dtShuffleTracks.Rows.Count - 1);
 
             if (iCurrentTrackNumber < 0)
             {
                 iCurrentTrackNumber = 0;
+                if (dtShuffleTracks.Rows.Count == 0)
+                {
+                    return null;
+                }
             }
 
             file = dtShuffleTracks.Rows[iCurrentTrackNumber]["TrackFile"].ToString();

@@ -33,11 +33,6 @@ namespace musicPlayer
 		private ListView lvPlayingList;
 
 		/// <summary>
-		/// Set once the shuffle list has run out, until it is built again or moved back.
-		/// </summary>
-		private bool bShuffleEnded;
-
-		/// <summary>
 		/// True while the scan on the background thread was started by the library generator.
 		/// </summary>
 		private bool bGeneratorScan;
@@ -836,7 +831,7 @@ namespace musicPlayer
 		/// <summary>
 		/// Plays the track after the playing one: MusicShuffle's next while shuffling, else the
 		/// next row of the list it came from; at the end of a track under Repeat, the same track.
-		/// After the last track playback stops. An empty shuffle list plays as without shuffle.
+		/// After the last track playback stops. A shuffle list built empty plays as without shuffle.
 		/// </summary>
 		private void PlayNextTrack(bool bTrackEnded)
 		{
@@ -851,9 +846,7 @@ namespace musicPlayer
 			}
 			if (Shuffling())
 			{
-				// Past the end of the list MusicShuffle is not asked again: it would read past it.
-				string sFile = bShuffleEnded ? null : MusicShuffle.GetNextTrackFile();
-				bShuffleEnded = sFile == null;
+				string sFile = MusicShuffle.GetNextTrackFile();
 				if (sFile == null)
 				{
 					StopPlayback();
@@ -882,9 +875,15 @@ namespace musicPlayer
 			}
 			if (Shuffling())
 			{
-				bShuffleEnded = false;
 				string sFile = MusicShuffle.GetPreviousTrackFile();
-				PlayFile(sFile, FindRow(lvPlayingList, sFile));
+				if (sFile == null)
+				{
+					StopPlayback();
+				}
+				else
+				{
+					PlayFile(sFile, FindRow(lvPlayingList, sFile));
+				}
 				return;
 			}
 			if (lvPlayingItem != null && lvPlayingItem.ListView != null && lvPlayingItem.Index > 0)
@@ -1034,7 +1033,6 @@ namespace musicPlayer
 		private void BuildShuffleList(List<string> files)
 		{
 			MusicShuffle.ClearShuffleList();
-			bShuffleEnded = false;
 			if (files.Count == 0)
 			{
 				return;

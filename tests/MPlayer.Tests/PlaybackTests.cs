@@ -207,7 +207,19 @@ namespace MPlayer.Tests
                 played.Add(Playing(main));
                 Assert.Equal(new[] { "One - Band", "Three - Band", "Two - Band" }, played.ToArray().OrderBy());
 
+                // Two of three tracks removed leave the shuffle list shorter than its position.
+                ListView lstVPlaylist = TestSupport.Get<ListView>(main, "lstVPlaylist");
+                lstVPlaylist.Items[0].Selected = lstVPlaylist.Items[1].Selected = true;
+                lstVPlaylist.Items[2].Selected = false;
+                TestSupport.Call(main, "itemRemovePTrack_Click");
                 TestSupport.Call(main, "btnNext_Click");
+                Assert.Equal(WMPLib.WMPPlayState.wmppsStopped, Player(main).playState);
+                TestSupport.Call(main, "btnPrevious_Click");
+                Assert.Equal(lstVPlaylist.Items[0].SubItems[2].Text + " - Band", Playing(main));
+
+                lstVPlaylist.Items[0].Selected = true;
+                TestSupport.Call(main, "itemRemovePTrack_Click");
+                TestSupport.Call(main, "btnPrevious_Click");
                 Assert.Equal(WMPLib.WMPPlayState.wmppsStopped, Player(main).playState);
             }
         }
