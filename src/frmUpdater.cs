@@ -125,6 +125,7 @@ namespace musicPlayer
             }
             catch (XmlException)
             {
+                UpdateXmlReader.Close();
                 return 0;
             }
 
@@ -155,7 +156,7 @@ namespace musicPlayer
         /// </summary>
         private void DownloadProgressComplete(object sender, AsyncCompletedEventArgs e)
         {
-            lblStatus.Text = "Download Complete!";
+            lblStatus.Text = e.Error == null ? "Download Complete!" : e.Error.Message;
         }
 
         /// <summary>
@@ -176,10 +177,12 @@ namespace musicPlayer
                 
                 updateWClient.Credentials = networkCredentials;
 
-                //Hook up to DownloadProgressChanged delegate..
+                //Hook up to DownloadProgressChanged delegate, once however often Download is clicked..
+                updateWClient.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(DownloadProgressCallback);
                 updateWClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(DownloadProgressCallback);
 
-                //Hook up to DownloadFileCompleted delegate..
+                //Hook up to DownloadFileCompleted delegate, once as well..
+                updateWClient.DownloadFileCompleted -= new AsyncCompletedEventHandler(DownloadProgressComplete);
                 updateWClient.DownloadFileCompleted += new AsyncCompletedEventHandler(DownloadProgressComplete);
 
                 //Begin downloading the file..
@@ -188,6 +191,10 @@ namespace musicPlayer
             catch (WebException Wex)
             {
                 MessageBox.Show(Wex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (NotSupportedException NSex) //An earlier download is still running
+            {
+                MessageBox.Show(NSex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }//end DownloadExecutable()
@@ -349,6 +356,11 @@ namespace musicPlayer
                     this.Refresh();
                     lblStatus.Text = "A new version is now available! Please click Download to get the new version.";
                     btnDownload.Enabled = true;
+                }
+                else if (NewVersionNumber == 0) //GetUpdateVersion could not read the file
+                {
+                    lblStatus.Text = "Couldn't read the M-Player update file. Please try again later.";
+                    btnDownload.Enabled = false;
                 }
                 else if (dCurrVersion == NewVersionNumber)
                 {

@@ -165,7 +165,7 @@ namespace MPlayer.Tests
         }
 
         [Fact]
-        public void UpdaterChecksTwiceThenDownloadsTheWholeSetup()
+        public void UpdaterChecksTwiceDownloadsTheWholeSetupAndReportsFailures()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -190,6 +190,23 @@ namespace MPlayer.Tests
                     TestSupport.Call(updater, "DownloadExecutable", sSetup, updater.DownloadURL);
                     Assert.True(TestSupport.WaitFor(() => TestSupport.Get<Label>(updater, "lblStatus").Text == "Download Complete!"));
                     Assert.Equal(File.ReadAllText(Path.GetDirectoryName(sServer) + "/MPlayerSetup.exe"), File.ReadAllText(sSetup));
+
+                    // A setup file the server lacks is reported, not shown as complete.
+                    TestSupport.Call(updater, "DownloadExecutable", sSetup, "http://updates.example/Missing.exe");
+                    Assert.True(TestSupport.WaitFor(() => TestSupport.Get<Label>(updater, "lblStatus").Text.Contains("404")));
+
+                    // Download again while a download still waits for its server is told, not a crash.
+                    TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+                    silent.Start();
+                    WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port);
+                    List<string> messages = new List<string>();
+                    using (TestSupport.OpenMain(messages))
+                    {
+                        TestSupport.Call(updater, "DownloadExecutable", sSetup, updater.DownloadURL);
+                        TestSupport.Call(updater, "DownloadExecutable", sSetup, updater.DownloadURL);
+                        Assert.Contains("concurrent", messages[0]);
+                    }
+                    silent.Stop();
                 }
                 finally
                 {
