@@ -20,10 +20,10 @@ namespace musicPlayer {
 			public IntPtr lpData;
 		}
 		#region vbp functions
-		IntPtr VarPtr(Object e) {
-			GCHandle GC = GCHandle.Alloc(e, GCHandleType.Pinned);
+		// The object stays pinned until the caller frees GC, after the pointer has been used.
+		IntPtr VarPtr(Object e, out GCHandle GC) {
+			GC = GCHandle.Alloc(e, GCHandleType.Pinned);
 			IntPtr Ptr = GC.AddrOfPinnedObject();
-			GC.Free();
 			return Ptr;
 		}
 		#endregion
@@ -85,15 +85,18 @@ namespace musicPlayer {
 			// The receiving window reads dwData as the message identifier, and cbData counts
 			// bytes, two per UTF-16 character.
 			CDSData.dwData = (IntPtr)1351;
-			CDSData.lpData = VarPtr(sMedia);
+			GCHandle hMedia, hData;
+			CDSData.lpData = VarPtr(sMedia, out hMedia);
 			CDSData.cbData = sMedia.Length * 2;
 			
 			// Searches the top-level windows by class name; the message goes out only if a window
 			// was found.
 			mwin = FindWindowEx(IntPtr.Zero, mwin, "MsnMsgrUIManager", null);
 			if (mwin.ToInt32() > 0) {
-				SendMessage(mwin, WM_COPYDATA, IntPtr.Zero, VarPtr(CDSData));
+				SendMessage(mwin, WM_COPYDATA, IntPtr.Zero, VarPtr(CDSData, out hData));
+				hData.Free();
 			}
+			hMedia.Free();
 		}
 	}
 }
