@@ -213,10 +213,11 @@ namespace musicPlayer
                     MusicSettings.PlaylistLoaded = true;
                     MusicSettings.PlaylistStopLoading = true;
                 }
-                catch (XmlException)
+                catch (XmlException xex)
                 {
                     MusicSettings.PlaylistLoaded = true;
                     MusicSettings.PlaylistStopLoading = true;
+                    MessageBox.Show(xex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 finally
                 {
@@ -256,8 +257,9 @@ namespace musicPlayer
                 // writer closes any open elements.
                 writer.Flush();
             }
-            catch (XmlException)
+            catch (XmlException xex)
             {
+                MessageBox.Show(xex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {

@@ -287,7 +287,7 @@ namespace musicPlayer
 
                 MessageBox.Show("Settings saved!", "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (XmlException xex)
+            catch (Exception xex) when (xex is XmlException || xex is IOException || xex is UnauthorizedAccessException)
             {
                 MessageBox.Show(xex.Message, "M-Player",MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -296,7 +296,7 @@ namespace musicPlayer
                 if(xtw != null)
                     xtw.Close();
             }
-            // The form closes even after an XmlException has been shown. It stays open only when
+            // The form closes even after an error has been shown. It stays open only when
             // the playlist check above returns early.
             Close();
         }
