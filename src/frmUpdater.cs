@@ -188,13 +188,9 @@ namespace musicPlayer
                 //Begin downloading the file..
                 updateWClient.DownloadFileAsync(mpPlayerURL, sSaveLocation);
             }
-            catch (WebException Wex)
+            catch (Exception Wex) when (Wex is WebException || Wex is NotSupportedException) //NotSupported: an earlier download is still running
             {
                 MessageBox.Show(Wex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            catch (NotSupportedException NSex) //An earlier download is still running
-            {
-                MessageBox.Show(NSex.Message, "M-Player", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }//end DownloadExecutable()
