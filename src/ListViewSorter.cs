@@ -7,16 +7,16 @@ namespace musicPlayer {
 	/// text.
 	/// </summary>
 	internal class ListViewSorter : System.Collections.IComparer	{
-		private int lColumn;
-		private int cColumn;
+		private int iLastColumn;
+		private int iCurrentColumn;
 		public int LastColumn {
-			get { return lColumn; }
-			set { lColumn = value; }
+			get { return iLastColumn; }
+			set { iLastColumn = value; }
 		}
 
 		public int CurrentColumn {
-			get { return cColumn; }
-			set { cColumn = value; }
+			get { return iCurrentColumn; }
+			set { iCurrentColumn = value; }
 		}
 		public int Compare(object o1, object o2) {
 			if (!(o1 is ListViewItem)) {
