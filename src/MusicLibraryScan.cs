@@ -162,10 +162,10 @@ namespace musicPlayer
             {
                 // Only paths that MusicSearch does not already report as being in the library are
                 // queued. "Error" starts as "No" and AddFiles may change it.
-                if (!MusicSearch.IsFileInLibrary(files[x].ToString()))
+                if (!MusicSearch.IsFileInLibrary(files[x]))
                 {
                     row = addedFilesDT.NewRow();
-                    row["File"] = files[x].ToString();
+                    row["File"] = files[x];
                     row["Error"] = "No";
 
                     addedFilesDT.Rows.Add(row);
@@ -177,16 +177,16 @@ namespace musicPlayer
         /// Fills the given track object from the file's tags. If TagLib cannot open the file or
         /// marks it as possibly corrupt, only the error flag is set.
         /// </summary>
-        internal static void GetTrackDetails(MusicTrack libraryScanTrack)
+        internal static void GetTrackDetails(MusicTrack track)
         {
-            libraryScanTrack.setErrorFlag(false);
+            track.setErrorFlag(false);
             try
             {
-                musicFile = TagLib.File.Create(libraryScanTrack.getFileName());
+                musicFile = TagLib.File.Create(track.getFileName());
             }
             catch (Exception)
             {
-                libraryScanTrack.setErrorFlag(true);
+                track.setErrorFlag(true);
                 return;
             }
 
@@ -243,21 +243,21 @@ namespace musicPlayer
                 sTrackNumber = sTrackNumber.Trim();
                 sTrackTitle = sTrackTitle.Trim();
 
-                libraryScanTrack.setArtistName(sTrackArtists);
-                libraryScanTrack.setTrackTitle(sTrackTitle);
-                libraryScanTrack.setAlbumName(sTrackAlbum);
-                libraryScanTrack.setAlbumYear(sTrackYear);
-                libraryScanTrack.setTrackGenre(sTrackGenres);
-                libraryScanTrack.setTrackNumber(sTrackNumber);
+                track.setArtistName(sTrackArtists);
+                track.setTrackTitle(sTrackTitle);
+                track.setAlbumName(sTrackAlbum);
+                track.setAlbumYear(sTrackYear);
+                track.setTrackGenre(sTrackGenres);
+                track.setTrackNumber(sTrackNumber);
                 // AudioBitrate was turned into a string above and is parsed back to an int here.
-                libraryScanTrack.setBitRate(Convert.ToInt32(sBitRate));
-                libraryScanTrack.setTrackDuration(sTrackDuration);
+                track.setBitRate(Convert.ToInt32(sBitRate));
+                track.setTrackDuration(sTrackDuration);
 
 
                 return;
             }//if (!musicFile.PossiblyCorrupt)
 
-            libraryScanTrack.setErrorFlag(true);
+            track.setErrorFlag(true);
         }
 
         private static void RemoveFiles()
@@ -304,8 +304,6 @@ namespace musicPlayer
 
                     xmlTrack = xmlLibrary.CreateElement("Track");
                     xmlRoot.AppendChild(xmlTrack);
-
-                    xmlRoot = xmlLibrary.DocumentElement;
 
                     xmlTrack.SetAttribute("File", libraryScanTrack.getFileName());
                     xmlTrack.SetAttribute("Number", libraryScanTrack.getTrackNumber());
