@@ -20,11 +20,10 @@ namespace musicPlayer {
 			public IntPtr lpData;
 		}
 		#region vbp functions
-		// The object stays pinned until the caller frees GC, after the pointer has been used.
-		IntPtr VarPtr(Object e, out GCHandle GC) {
-			GC = GCHandle.Alloc(e, GCHandleType.Pinned);
-			IntPtr Ptr = GC.AddrOfPinnedObject();
-			return Ptr;
+		// The object stays pinned until the caller frees the handle, after the pointer has been used.
+		IntPtr VarPtr(Object obj, out GCHandle handle) {
+			handle = GCHandle.Alloc(obj, GCHandleType.Pinned);
+			return handle.AddrOfPinnedObject();
 		}
 		#endregion
 
@@ -73,15 +72,11 @@ namespace musicPlayer {
 		}
 
 		public void SetWLMMusicStatus(bool bEnable, string sTitle, string sArtist, string sAlbum) {
-			string sn = "Music";
-
 			// Fields are separated by the two characters backslash and zero, with one real null
 			// character at the end.
-			string sMedia = "\\0" + sn + "\\0" + (bEnable ? "1" : "0") + "\\0{0}-{1}\\0" + sTitle + "\\0" + sArtist + "\\0" + sAlbum + "\\0\\0\0";
+			string sMedia = "\\0Music\\0" + (bEnable ? "1" : "0") + "\\0{0}-{1}\\0" + sTitle + "\\0" + sArtist + "\\0" + sAlbum + "\\0\\0\0";
 			
-			int z = 0;
-			
-			IntPtr mwin = new IntPtr(z);
+			IntPtr mwin = IntPtr.Zero;
 			// The receiving window reads dwData as the message identifier, and cbData counts
 			// bytes, two per UTF-16 character.
 			CDSData.dwData = (IntPtr)1351;
