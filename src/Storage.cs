@@ -10,7 +10,7 @@ namespace musicPlayer
     class Storage
     {
         //XML Storage file
-        static string sXMLFile = Application.StartupPath.ToString() + "\\Settings.xml";
+        static string sXMLFile = Application.StartupPath + "\\Settings.xml";
 
         //Private Variables
         static string sTitle;
@@ -66,8 +66,7 @@ namespace musicPlayer
             {
                 // Here newsize is the final length, and Array.Resize still keeps the first entries
                 // up to that length, so entries are not reset to false; a negative size throws.
-                int ptrSize = newsize;
-                Array.Resize<bool>(ref bShuffledTracks, ptrSize);
+                Array.Resize<bool>(ref bShuffledTracks, newsize);
             }
         }
 
@@ -94,19 +93,19 @@ namespace musicPlayer
         public bool CheckShuffleArray()
         {
             // Starts true so an empty array counts as every entry being false.
-            bool qChecker = true;
+            bool bAllFalse = true;
 
             for (int i = 0; i < bShuffledTracks.Length; i++)
             {
                 // One true entry is enough to answer false, so the loop stops at the first one.
                 if (bShuffledTracks[i])
                 {
-                    qChecker = false;
+                    bAllFalse = false;
                     break;
                 }
             }
 
-            return qChecker;
+            return bAllFalse;
         }
 
         //Return settings XML file
