@@ -7,8 +7,7 @@ using System.IO;
 namespace musicPlayer
 {
     /// <summary>
-    ///  maintains abreast with the application settings
-    ///  
+    /// Shows and saves the application settings.
     /// </summary>
     public partial class frmSettings : Form
     {
@@ -40,28 +39,28 @@ namespace musicPlayer
             //Read settings
             if (File.Exists(MusicSettings.GetSettingsFile()))
             {
-                XmlReaderSettings ctrlSettings = new XmlReaderSettings();
-                ctrlSettings.CloseInput = true;
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                readerSettings.CloseInput = true;
 
-                XmlReader ctrlReader = XmlReader.Create(MusicSettings.GetSettingsFile(), ctrlSettings);
+                XmlReader settingsReader = XmlReader.Create(MusicSettings.GetSettingsFile(), readerSettings);
                 try
                 {
-                    while (ctrlReader.Read())
+                    while (settingsReader.Read())
                     {
                         //To identify an XmlNodeType we need to use the NodeType property of the Reader class
-                        if (ctrlReader.NodeType == XmlNodeType.Element)
+                        if (settingsReader.NodeType == XmlNodeType.Element)
                         {
                             #region autoMSN
                             // Element names must match the names written in btnSave_Click, case
                             // for case. A renamed element is silently ignored on load.
-                            if (ctrlReader.LocalName.Equals("AutoMSN"))
+                            if (settingsReader.LocalName.Equals("AutoMSN"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
+                                tmpXString = settingsReader.ReadString();
                                 // ReadString stops on the end tag, and ReadEndElement consumes it.
                                 // If an element holds child elements instead of plain text, this
                                 // throws an XmlException, which the catch below reports.
-                                ctrlReader.ReadEndElement();
+                                settingsReader.ReadEndElement();
                                 // Only the exact, case-sensitive text Yes checks the box. Anything
                                 // else leaves the designer default, unchecked.
                                 if (tmpXString != null && tmpXString.Equals("Yes"))
@@ -70,55 +69,55 @@ namespace musicPlayer
                             #endregion
 
                             #region autoSkype
-                            if (ctrlReader.LocalName.Equals("AutoSkype"))
+                            if (settingsReader.LocalName.Equals("AutoSkype"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
-                                ctrlReader.ReadEndElement();
+                                tmpXString = settingsReader.ReadString();
+                                settingsReader.ReadEndElement();
                                 if (tmpXString != null && tmpXString.Equals("Yes"))
                                     chkStartSkypeMusic.Checked = true;
                             }
                             #endregion
 
                             #region autoHide
-                            if (ctrlReader.LocalName.Equals("AutoHide"))
+                            if (settingsReader.LocalName.Equals("AutoHide"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
-                                ctrlReader.ReadEndElement();
+                                tmpXString = settingsReader.ReadString();
+                                settingsReader.ReadEndElement();
                                 if (tmpXString != null && tmpXString.Equals("Yes"))
                                     chkHideMPlayer.Checked = true;
                             }
                             #endregion
 
                             #region autoWebNavigate
-                            if (ctrlReader.LocalName.Equals("AutoWebNavigate"))
+                            if (settingsReader.LocalName.Equals("AutoWebNavigate"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
-                                ctrlReader.ReadEndElement();
+                                tmpXString = settingsReader.ReadString();
+                                settingsReader.ReadEndElement();
                                 if (tmpXString != null && tmpXString.Equals("Yes"))
                                     chkAutoNavigateWebPages.Checked = true;
                             }
                             #endregion
 
                             #region autoTrackNavigate
-                            if (ctrlReader.LocalName.Equals("AutoTrackNavigate"))
+                            if (settingsReader.LocalName.Equals("AutoTrackNavigate"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
-                                ctrlReader.ReadEndElement();
+                                tmpXString = settingsReader.ReadString();
+                                settingsReader.ReadEndElement();
                                 if (tmpXString != null && tmpXString.Equals("Yes"))
                                     chkAutoNavigateEditedTrack.Checked = true;
                             }
                             #endregion
 
                             #region autoPlaylist
-                            if (ctrlReader.LocalName.Equals("AutoPlaylistPath"))
+                            if (settingsReader.LocalName.Equals("AutoPlaylistPath"))
                             {
                                 string tmpXString;
-                                tmpXString = ctrlReader.ReadString();
-                                ctrlReader.ReadEndElement();
+                                tmpXString = settingsReader.ReadString();
+                                settingsReader.ReadEndElement();
                                 // The text No is the marker for "no startup playlist". Any other
                                 // text, even empty, checks the box and is taken as the playlist
                                 // path.
@@ -140,8 +139,8 @@ namespace musicPlayer
                 }
                 finally
                 {
-                    if (ctrlReader != null)
-                        ctrlReader.Close();
+                    if (settingsReader != null)
+                        settingsReader.Close();
                 }
 
             }
