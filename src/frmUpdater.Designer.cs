@@ -39,7 +39,7 @@ namespace musicPlayer
             this.lblLStatus = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnCheck = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblLUpdateVersion = new System.Windows.Forms.Label();
             this.lblLCurrentVersion = new System.Windows.Forms.Label();
             this.ctrlUpdateProgress = new System.Windows.Forms.ProgressBar();
             this.ctrlSaveDialog = new System.Windows.Forms.SaveFileDialog();
@@ -57,7 +57,7 @@ namespace musicPlayer
             this.ctrlUpdateInformation.Controls.Add(this.lblLStatus);
             this.ctrlUpdateInformation.Controls.Add(this.btnClose);
             this.ctrlUpdateInformation.Controls.Add(this.btnCheck);
-            this.ctrlUpdateInformation.Controls.Add(this.label1);
+            this.ctrlUpdateInformation.Controls.Add(this.lblLUpdateVersion);
             this.ctrlUpdateInformation.Controls.Add(this.lblLCurrentVersion);
             this.ctrlUpdateInformation.Controls.Add(this.ctrlUpdateProgress);
             this.ctrlUpdateInformation.Location = new System.Drawing.Point(14, 13);
@@ -152,14 +152,14 @@ namespace musicPlayer
             this.btnCheck.UseVisualStyleBackColor = true;
             this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
             // 
-            // label1
+            // lblLUpdateVersion
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(19, 59);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(99, 14);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "Update Version: ";
+            this.lblLUpdateVersion.AutoSize = true;
+            this.lblLUpdateVersion.Location = new System.Drawing.Point(19, 59);
+            this.lblLUpdateVersion.Name = "lblLUpdateVersion";
+            this.lblLUpdateVersion.Size = new System.Drawing.Size(99, 14);
+            this.lblLUpdateVersion.TabIndex = 2;
+            this.lblLUpdateVersion.Text = "Update Version: ";
             // 
             // lblLCurrentVersion
             // 
@@ -207,7 +207,7 @@ namespace musicPlayer
         private System.Windows.Forms.GroupBox ctrlUpdateInformation;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnCheck;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblLUpdateVersion;
         private System.Windows.Forms.Label lblLCurrentVersion;
         private System.Windows.Forms.ProgressBar ctrlUpdateProgress;
         private System.Windows.Forms.Label lblLStatus;

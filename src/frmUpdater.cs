@@ -145,7 +145,7 @@ namespace musicPlayer
         /// <param name="e">The percentage of the setup file that has been downloaded</param>
         private void DownloadProgressCallback(object sender, DownloadProgressChangedEventArgs e)
         {
-            lblStatus.Text = "Downloading " + DownloadURL.ToString() + "...";
+            lblStatus.Text = "Downloading " + DownloadURL + "...";
             ctrlUpdateProgress.Value = e.ProgressPercentage;
             this.Text = "Update Checker (" + e.ProgressPercentage + "%)";
         }
@@ -218,7 +218,7 @@ namespace musicPlayer
                 UpdateStreamReader.Close();
 
                 //Write the contents of the downloaded XML file to the local location
-                File.WriteAllText(sXMLFile, UpdateFile.ToString());
+                File.WriteAllText(sXMLFile, UpdateFile);
 
                 //If working correctly, the file should physically be located on HDD
                 if (File.Exists(sXMLFile))
