@@ -142,11 +142,11 @@ namespace musicPlayer
 			MusicSettings.sMusicStorageFolder = xmlLibrary.DocumentElement.GetAttribute("Folder");
 
 			List<string> artists = new List<string>();
-			foreach (DataRow row in MusicDetailsRetrieval.GetLibraryTracks().Rows)
+			foreach (XmlElement xmlTrack in xmlLibrary.GetElementsByTagName("Track"))
 			{
-				if (!artists.Contains(row["Artist"].ToString()))
+				if (!artists.Contains(xmlTrack.GetAttribute("Artist")))
 				{
-					artists.Add(row["Artist"].ToString());
+					artists.Add(xmlTrack.GetAttribute("Artist"));
 				}
 			}
 			artists.Sort();
