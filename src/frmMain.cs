@@ -193,20 +193,31 @@ namespace musicPlayer
 		}
 
 		/// <summary>
-		/// Shows the library tracks whose artist (and album, when given) match in lstVTracks.
+		/// Shows in lstVTracks the rows of the table that the filter keeps, unsorted.
 		/// </summary>
-		private void ShowLibraryTracks(DataTable dtTracks, string sArtist, string sAlbum)
+		private void ShowTracks(DataTable dtTracks, Predicate<DataRow> keepRow)
 		{
 			lstVTracks.ListViewItemSorter = null;
 			lstVTracks.Items.Clear();
 			foreach (DataRow row in dtTracks.Rows)
 			{
-				if (row["Artist"].Equals(sArtist) && (sAlbum == null || row["Album"].Equals(sAlbum)))
+				if (keepRow(row))
 				{
 					AddTrackRow(lstVTracks, row);
 				}
 			}
 			MarkPlayingRow(lstVTracks);
+		}
+
+		/// <summary>
+		/// Shows the library tracks whose artist (and album, when given) match in lstVTracks.
+		/// </summary>
+		private void ShowLibraryTracks(DataTable dtTracks, string sArtist, string sAlbum)
+		{
+			ShowTracks(dtTracks, delegate(DataRow row)
+			{
+				return row["Artist"].Equals(sArtist) && (sAlbum == null || row["Album"].Equals(sAlbum));
+			});
 			MusicSettings.ResultSearched = false;
 		}
 
@@ -435,13 +446,7 @@ namespace musicPlayer
 				txtSearch.Items.Add(sText);
 			}
 
-			lstVTracks.ListViewItemSorter = null;
-			lstVTracks.Items.Clear();
-			foreach (DataRow row in MusicSearch.SearchLibrary(sText).Rows)
-			{
-				AddTrackRow(lstVTracks, row);
-			}
-			MarkPlayingRow(lstVTracks);
+			ShowTracks(MusicSearch.SearchLibrary(sText), delegate(DataRow row) { return true; });
 			MusicSettings.ResultSearched = true;
 		}
 
@@ -1730,16 +1735,7 @@ namespace musicPlayer
 				}
 			}
 
-			lstVTracks.ListViewItemSorter = null;
-			lstVTracks.Items.Clear();
-			foreach (DataRow row in dtTracks.Rows)
-			{
-				if (row["Genre"].Equals(sGenre))
-				{
-					AddTrackRow(lstVTracks, row);
-				}
-			}
-			MarkPlayingRow(lstVTracks);
+			ShowTracks(dtTracks, delegate(DataRow row) { return row["Genre"].Equals(sGenre); });
 		}
 		#endregion
 
