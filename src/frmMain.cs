@@ -834,6 +834,22 @@ namespace musicPlayer
 		}
 
 		/// <summary>
+		/// Plays a file of MusicShuffle's list in its row of the list the track came from; null (past
+		/// the end, or an empty list) stops playback.
+		/// </summary>
+		private void PlayShuffleFile(string sFile)
+		{
+			if (sFile == null)
+			{
+				StopPlayback();
+			}
+			else
+			{
+				PlayFile(sFile, FindRow(lvPlayingList, sFile));
+			}
+		}
+
+		/// <summary>
 		/// Plays the track after the playing one: MusicShuffle's next while shuffling, else the
 		/// next row of the list it came from; at the end of a track under Repeat, the same track.
 		/// After the last track playback stops. A shuffle list built empty plays as without shuffle.
@@ -851,15 +867,7 @@ namespace musicPlayer
 			}
 			if (Shuffling())
 			{
-				string sFile = MusicShuffle.GetNextTrackFile();
-				if (sFile == null)
-				{
-					StopPlayback();
-				}
-				else
-				{
-					PlayFile(sFile, FindRow(lvPlayingList, sFile));
-				}
+				PlayShuffleFile(MusicShuffle.GetNextTrackFile());
 				return;
 			}
 			if (lvPlayingItem != null && lvPlayingItem.ListView != null && lvPlayingItem.Index + 1 < lvPlayingItem.ListView.Items.Count)
@@ -880,15 +888,7 @@ namespace musicPlayer
 			}
 			if (Shuffling())
 			{
-				string sFile = MusicShuffle.GetPreviousTrackFile();
-				if (sFile == null)
-				{
-					StopPlayback();
-				}
-				else
-				{
-					PlayFile(sFile, FindRow(lvPlayingList, sFile));
-				}
+				PlayShuffleFile(MusicShuffle.GetPreviousTrackFile());
 				return;
 			}
 			if (lvPlayingItem != null && lvPlayingItem.ListView != null && lvPlayingItem.Index > 0)
